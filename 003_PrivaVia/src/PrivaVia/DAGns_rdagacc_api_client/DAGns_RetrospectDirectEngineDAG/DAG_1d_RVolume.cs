@@ -1,0 +1,169 @@
+using PrivaVia.DAGns_rdagacc_api_client;
+namespace PrivaVia.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG
+{
+    #region Class DAG_1d_RVolume
+
+    /// <summary>
+    /// 1-dimensional array of RVolume DAG value.
+    /// </summary>
+    class DAG_1d_RVolume : DAGproxy
+    {
+        /// <summary>
+        /// Local constructor.
+        /// </summary>
+        /// <param name="_parRef">Parent reference.</param>
+        /// <param name="_link">Index of the value in the parent node.</param>
+        public DAG_1d_RVolume(DAGfieldref _parRef, int _link) : base(_parRef, _link, 0x4F1) { }
+
+        /// <summary>
+        /// Copy constructor.
+        /// </summary>
+        /// <param name="_val">DAG value.</param>
+        public DAG_1d_RVolume(RVolume[] _val) : base((object)_val)
+        {
+        }
+
+        #region Property Length
+
+        /// <summary>
+        /// Property Length.
+        /// </summary>
+        /// <value>Length.</value>
+        public int Length
+        {
+            // Every read of Length is a round trip to the engine.
+            get
+            {
+                DAGrequest _req = new DAGrequest(_self.Client());
+
+                _req.Formatter().Encode_count(this);
+
+                DAGdeformatter_client _res = _req.CallSync();
+
+                DAG_integer _result;
+
+                DAG_integer._decode(_res.Decode_valresult_start(0x2), out _result);
+
+                // The 64-bit count is narrowed to int.
+                return (int)(long)_result;
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Property [].
+        /// </summary>
+        /// <param name="_index">Array index, 0-based</param>
+        /// <value>Element with specified index.</value>
+        public RVolume this[int _index]
+        {
+            get
+            {
+                // Index 0 maps to link 1, because element links start at one. Only a proxy is made
+                // here; no request is sent.
+                return new RVolume(_self, _index + 1);
+            }
+
+            set
+            {
+                // Assigns one element remotely through a proxy bound to link _index + 1.
+                new RVolume(_self, _index + 1)._Set(value);
+            }
+        }
+
+        #region Operator (RVolume[] <- DAG_1d_RVolume)
+
+        public static implicit operator RVolume[](DAG_1d_RVolume _rhs)
+        {
+            if (_rhs._value != null)
+            {
+                return (RVolume[])_rhs._value;
+            }
+
+            DAGrequest _req = new DAGrequest(_rhs._self.Client());
+
+            _req.Formatter().Encode_get(_rhs);
+
+            DAGdeformatter_client _res = _req.CallSync();
+
+            RVolume[] _result;
+
+            // Value arrays need the client to build element proxies, so it is passed to the
+            // decoder along with type id 0x4F1.
+            DAGvalueArrays._decode(_rhs._self.Client(), (DAGdeformatter)_res.Decode_valresult_start(0x4F1), out _result);
+
+            return _result;
+        }
+
+        #endregion
+
+        #region Operator DAG_1d_RVolume._Set
+
+        public void _Set(RVolume[] _rhs)
+        {
+            // A locally held array is replaced by reference; nothing is sent.
+            if (_value != null)
+            {
+                _value = _rhs;
+                return;
+            }
+
+            DAGrequest _req = new DAGrequest(_self.Client());
+
+            // The formatter is cast to DAGformatter so DAGvalueArrays can write the whole array in
+            // one put.
+            DAGvalueArrays._encode((DAGformatter)_req.Formatter().Encode_put_start(this), _rhs);
+
+            _req.CallSync();
+        }
+
+        #endregion
+
+        #region Converter (DAG_1d_RVolume <- RVolume[])
+
+        public static implicit operator DAG_1d_RVolume(RVolume[] _rhs)
+        {
+            return new DAG_1d_RVolume(_rhs);
+        }
+
+        #endregion
+
+        #region Operator DAG_1d_RVolume._Set
+
+        /// <summary>
+        /// Order matters: local target first, then local source sent as a plain array, and only
+        /// with both sides remote a server-side assign.
+        /// </summary>
+        public void _Set(DAG_1d_RVolume _rhs)
+        {
+            if (_value != null)
+            {
+                // The target is local, so it ends up holding the source proxy itself rather than
+                // its elements.
+                _value = _rhs;
+                return;
+            }
+
+            if (_rhs._value != null)
+            {
+                // The source holds a local array, so it is uploaded element data rather than a
+                // remote reference.
+                _Set((RVolume[])_rhs._value);
+                return;
+            }
+
+            DAGrequest _req = new DAGrequest(_self.Client());
+
+            // Both sides are remote, so the engine copies the array between them without sending
+            // the data to the client.
+            _req.Formatter().Encode_assign(this, _rhs);
+
+            _req.CallVoid();
+        }
+
+        #endregion
+    }
+
+    #endregion
+}
