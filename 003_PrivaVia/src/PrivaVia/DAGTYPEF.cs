@@ -115,7 +115,7 @@ internal class DAGstream {
 
     public string ReadString(int length) {
         if(uniEncoder == null)
-            uniEncoder = new System.Text.UnicodeEncoding();
+            uniEncoder = new System.Text.UnicodeEncoding(true, false);
         int mark = m_mark;
         Advance(length);
         return uniEncoder.GetString(m_buffer, mark, length);

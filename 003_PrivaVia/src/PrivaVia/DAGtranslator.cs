@@ -144,12 +144,12 @@ public DAGtranslator(string[] strs)
 	public int NteXlateIn(int remoteNameDex)
 		{ int y = 0; if ( remoteNameDex < 0 || remoteNameDex >= nteXlateInCount
 				|| (y = nteXlateIn[remoteNameDex]) == 0 )
-		DAGlib.QUAVANIAFaultf("DAGtranslator.NteXlateIn: remote name {0} is unknown locally", remoteNameDex); return y; }
+		DAGlib.DAGFaultf("DAGtranslator.NteXlateIn: remote name {0} is unknown locally", remoteNameDex); return y; }
 	public string NameXlateIn(int remoteNameDex) { return nameTable[NteXlateIn(remoteNameDex)]; }
 	public int NteXlateOut(int localNameDex)
 		{ int x = 0; if ( localNameDex < 0 || localNameDex >= nteXlateOutCount
 				|| (x = nteXlateOut[localNameDex]) == 0 )
-		DAGlib.QUAVANIAFaultf("DAGtranslator.NteXlateOut: local name {0} is unknown remotely", localNameDex); return x; }
+		DAGlib.DAGFaultf("DAGtranslator.NteXlateOut: local name {0} is unknown remotely", localNameDex); return x; }
 	/// <summary>
 	/// Type ID conversion between the local and the remote type meta-data.
 	/// </summary>
@@ -162,7 +162,7 @@ public int TypeXlateIn(int remoteTID)
 	// A missing entry and a mapping to 0 both come out as 0 and both fault.
 	int i = o == null ? 0 : (int)o;
 	if ( i == 0 )
-		DAGlib.QUAVANIAFaultf("DAGtranslator.TypeXlateIn: remote type {0} is unknown locally", remoteTID);
+		DAGlib.DAGFaultf("DAGtranslator.TypeXlateIn: remote type {0} is unknown locally", remoteTID);
 	return i;
 	}
 public int TypeXlateOut(int localTID)
@@ -172,7 +172,7 @@ public int TypeXlateOut(int localTID)
 	object o = typeDictOut[localTID];
 	int j = o == null ? 0 : (int)o;
 	if ( j == 0 )
-		DAGlib.QUAVANIAFaultf("DAGtranslator.TypeXlateOut: local type {0} is unknown remotely", localTID);
+		DAGlib.DAGFaultf("DAGtranslator.TypeXlateOut: local type {0} is unknown remotely", localTID);
 	return j;
 	}
 } // class DAGtranslator

@@ -1,4 +1,4 @@
-using DAG;
+using PrivaVia;
 
 namespace PrivaVia.DAGns_rdagacc_api_client
 {

@@ -1,0 +1,9 @@
+namespace ListViewEx
+{
+    /// <summary>
+    /// Arguments of SubItemClickEventHandler.
+    /// </summary>
+    public class SubItemClickEventArgs : System.EventArgs
+    {
+    }
+}
