@@ -5,12 +5,12 @@ using System.Security;
 
 internal partial class Module1
 {
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void RNListDestruct(RNList* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ScriptExecBlock* ScriptExecBlockConstruct(ScriptExecBlock* p0);
@@ -19,82 +19,82 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     public static extern unsafe void* @new(uint p0, void* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.StdCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void* LocalFree(void* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.StdCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int CloseHandle(void* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int WindAllClose(int p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TThread* ThreadRegister(TString* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void LicMakeCat(uint p0, uint p1, short p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int MesonLookup(int p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.StdCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern uint GetSidLengthRequired(byte p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.StdCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void* FreeSid(void* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.StdCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int AddAccessAllowedAce(_ACL* p0, uint p1, uint p2, void* p3);
 
-    [DllImport("", CallingConvention  = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.StdCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void* LocalAlloc(uint p0, uint p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int MEGetQuitting();
 
-    [DllImport("", CallingConvention  = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.StdCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int AllocateAndInitializeSid(_SID_IDENTIFIER_AUTHORITY* p0, byte p1, uint p2, uint p3, uint p4, uint p5, uint p6, uint p7, uint p8, uint p9, void** p10);
 
-    [DllImport("", CallingConvention  = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.StdCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int InitializeAcl(_ACL* p0, uint p1, uint p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TInterval* TIntervalConstruct(TInterval* p0, TInterval* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TInterval* TIntervalConstruct(TInterval* p0, int p1, int p2, int p3, int p4, int p5);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TIntervalEquals(TInterval* p0, TInterval* p1);
@@ -107,352 +107,352 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     public static extern unsafe void delete(void* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ThreadUnRegister();
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int Define(int p0, int p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.StdCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int LookupAccountSidW(char* p0, void* p1, char* p2, uint* p3, char* p4, uint* p5, int* p6);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe HWND__* UCreateWindow(TString* p0, TString* p1, uint p2, int p3, int p4, int p5, int p6, HWND__* p7, HMENU__* p8, void* p9, void* p10);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ReleaseFork(int p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.StdCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int SetSecurityDescriptorDacl(void* p0, int p1, _ACL* p2, int p3);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TDate* TDateConstruct(TDate* p0, TDate* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TDate* TDateConstruct(TDate* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TDateDestruct(TDate* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TDateIsValid(TDate* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TDateClear(TDate* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TDate* TDateAssign(TDate* p0, TDate* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TInterval* TDateSubtract(TDate* p0, TInterval* p1, TDate* p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TDate* TDateAdd(TDate* p0, TDate* p1, TInterval* p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TDateEquals(TDate* p0, TDate* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TTimerDestruct(TTimer* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TTimer* TTimerConstruct(TTimer* p0, uint p1, ModuleData* p2, int p3);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TTimerStart(TTimer* p0, uint p1, ModuleData* p2, int p3);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe HINSTANCE__* UGetModuleHandle(TString* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ushort URegisterClassEx(UWNDCLASSEX* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.StdCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int InitializeSecurityDescriptor(void* p0, uint p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int UDefWindowProc(HWND__* p0, uint p1, uint p2, int p3);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TThreadPop(TThread* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TThreadPush(TThread* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TThreadDepth(TThread* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TString* TStringConstruct(TString* p0, ushort* p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TString* TStringConstruct(TString* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TStringDestruct(TString* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe sbyte* TStringLockAnsi(TString* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TStringUnlockAnsi(TString* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TPreserve* TPreserveConstruct(TPreserve* p0, uint* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TPreserveDestruct(TPreserve* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int Lookup(int p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe RNList* RNListConstruct(RNList* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void RNListRemoveList(RNList* p0, RNList* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int RNListAdd(RNList* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int RNListRemove(RNList* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int RNListCount(RNList* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int RNListGet(RNList* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int* RNListItemPtr(RNList* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TThread* Thread();
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int MEGetRetroExp();
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void* UCreateEvent(_SECURITY_ATTRIBUTES* p0, int p1, int p2, TString* p3);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void ZeroFill(void* p0, uint p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void DbvInfoDestruct(DbvInfo* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TDict* TDictConstruct(TDict* p0, int p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TDictDestruct(TDict* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TDictSet(TDict* p0, int p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TDictGet(TDict* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TDictRemove(TDict* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TStringClear(TString* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe DbvInfo* DbvInfoConstruct(DbvInfo* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TMemoryClear(TMemory* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe uint TMemorySize(TMemory* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void* TMemoryData(TMemory* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ushort TStringCharAt(TString* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TStringLength(TString* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TStringIsEmpty(TString* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ExreIBlock* ExreIBlockConstruct(ExreIBlock* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TFileLocDestruct(TFileLoc* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe CndSavedSel* CndSavedSelConstruct(CndSavedSel* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void CndSavedSelDestruct(CndSavedSel* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TLocHandleDestruct(TLocHandle* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TUint32BufferDestruct(TUint32Buffer* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void DbaDataDestruct(DbaData* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TFolderLocDestruct(TFolderLoc* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void ProgExecInfoDestruct(ProgExecInfo* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void SnapBlockDestruct(SnapBlock* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void ArcStateDestruct(ArcState* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void ExreIBlockDestruct(ExreIBlock* p0);
@@ -461,447 +461,447 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     public static extern unsafe void* @new(uint p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TUint32Buffer* TUint32BufferConstruct(TUint32Buffer* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe uint* TUint32BufferItem(TUint32Buffer* p0, uint p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TUint32BufferResize(TUint32Buffer* p0, uint p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TString* TokenToString(TString* p0, ushort p1, uint p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe SnapBlock* SnapBlockConstruct(SnapBlock* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int ProgSetOptionBlock(uint p0, void* p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TFile* TFileConstruct(TFile* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TFileDestruct(TFile* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TFileOpen(TFile* p0, TFileLoc* p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TFileClose(TFile* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TFileWriteString(TFile* p0, TString* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TDictCount(TDict* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TDictKeyAt(TDict* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TString* TStringConcat(TString* p0, TString* p1, TString* p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TTicker* TTickerConstruct(TTicker* p0, uint p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TTickerDestruct(TTicker* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TTickerReset(TTicker* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe uint TTickerElapsed(TTicker* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TInterval* TIntervalConstruct(TInterval* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TInterval* TIntervalAssign(TInterval* p0, TInterval* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TIntervalSeconds(TInterval* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TIntervalTicks(TInterval* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TIntervalLess(TInterval* p0, TInterval* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int ProgGetOptionBlock(uint p0, TMemory* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TLocHandle* TLocHandleConstruct(TLocHandle* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TLocHandleOpen(TLocHandle* p0, TString* p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TFileLoc* TFileLocConstruct(TFileLoc* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TFileLocSet(TFileLoc* p0, TFolderLoc* p1, TString* p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TFileLocExists(TFileLoc* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TDate* TDateConstruct(TDate* p0, ushort p1, ushort p2, ushort p3, ushort p4, ushort p5, ushort p6, ushort p7);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ushort TDateYear(TDate* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ushort TDateMonth(TDate* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ushort TDateDay(TDate* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TDateSetDay(TDate* p0, ushort p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TDateRead(TDate* p0, void* p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TDateWrite(TDate* p0, void* p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TDateIsNull(TDate* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TDateLess(TDate* p0, TDate* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TDateGreater(TDate* p0, TDate* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int LicUsageCheck(uint p0, int p1, TString* p2, int p3);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TThreadSetState(TThread* p0, uint p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe DbaData* DbaDataConstruct(DbaData* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TStringEquals(TString* p0, TString* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ArcState* ArcStateConstruct(ArcState* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TFolderLoc* TFolderLocConstruct(TFolderLoc* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TString* TStringConstruct(TString* p0, ushort p1, uint p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TString* TStringConstruct(TString* p0, ushort p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TStringSet(TString* p0, ushort* p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TString* TStringAssign(TString* p0, ushort* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TString* TStringAssign(TString* p0, TString* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TString* TStringAppend(TString* p0, ushort* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TString* TStringAppend(TString* p0, TString* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TStringReplace(TString* p0, TString* p1, TString* p2, int p3, int p4, int p5);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TStringInsert(TString* p0, ushort p1, ushort* p2, int p3);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TStringInsertChars(TString* p0, ushort p1, uint p2, int p3);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TStringIndexOf(TString* p0, TString* p1, int p2, int p3);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TStringIndexOfChar(TString* p0, ushort p1, int p2, int p3);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ushort* TStringLockChars(TString* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TStringUnlockChars(TString* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TString* TStringLeft(TString* p0, TString* p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TString* TStringRight(TString* p0, TString* p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TStringSetBytes(TString* p0, void* p1, int p2, int p3);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TStringCompare(TString* p0, TString* p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TStringAppendChar(TString* p0, ushort p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void RNListCopy(RNList* p0, RNList* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void RNListRemoveAt(RNList* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int RNListIndexOf(RNList* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TextStrip(ushort* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TextStrip(TString* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe ProgExecInfo* ProgExecInfoConstruct(ProgExecInfo* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int ProgExecInfoLoad(ProgExecInfo* p0, byte* p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TMemory* TMemoryConstruct(TMemory* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TMemory* TMemoryCopy(TMemory* p0, TMemory* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TMemoryDestruct(TMemory* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TMemoryResize(TMemory* p0, uint p1, short p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TPCFolderLocDestruct(TPCFolderLoc* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe CndName* CndNameConstruct(CndName* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void CndNameDestruct(CndName* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TDictReserve(TDict* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe TPCFolderLoc* TPCFolderLocConstruct(TPCFolderLoc* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TPCFolderLocSet(TPCFolderLoc* p0, TString* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TDateSetNow(TDate* p0);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TDateGetFileTime(TDate* p0, ulong* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TStringLastIndexOfChar(TString* p0, ushort p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int TStringLastIndexOf(TString* p0, TString* p1, int p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe int RNListContains(RNList* p0, int p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void BlockMove(void* p0, void* p1, uint p2);
 
-    [DllImport("", CallingConvention  = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.ThisCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern unsafe void TDateSetFileTime(TDate* p0, ulong* p1);
 
-    [DllImport("", CallingConvention  = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [DllImport("rdacc", CallingConvention  = CallingConvention.StdCall, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void Sleep(uint p0);
