@@ -45,8 +45,8 @@ namespace Blue
 						}
 					}
 					string myLoc=Assembly.GetExecutingAssembly().Location;
-					myLoc=myLoc.Substring(0,myLoc.LastIndexOf("\\"));
-					string retroDebugFile = myLoc+"\\expresshdlog.txt";
+					myLoc=Path.GetDirectoryName(myLoc);
+					string retroDebugFile = Path.Combine(myLoc,"expresshdlog.txt");
 					
 					// Nothing is logged unless the file already exists beside the assembly. It is
 					// never created here.
