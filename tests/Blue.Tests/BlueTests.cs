@@ -51,6 +51,34 @@ namespace Blue.Tests
             }
         }
 
+        [Fact]
+        public void StartAsksToRegisterALicenceNotRegisteredYet()
+        {
+            using (BlueMain main = StartBlue())
+            {
+                Engine.SetLicense("Blue (1234-5678)", false, DateTime.MinValue);
+                int asked = 0;
+                Timer closer = new Timer { Interval = 100 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (register dialog in Application.OpenForms.OfType<register>().ToArray())
+                    {
+                        asked++;
+                        dialog.Close();
+                    }
+                };
+                closer.Start();
+                main.Show();
+                closer.Stop();
+                Assert.Equal(1, asked);
+            }
+            using (BlueMain main = StartBlue())
+            {
+                main.Show();
+                Assert.Empty(Application.OpenForms.OfType<register>());
+            }
+        }
+
         static StatusInfo Status(StatusInfo.BackupTypes type, params string[] days)
         {
             StatusInfo status = new StatusInfo();
