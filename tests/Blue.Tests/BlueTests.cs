@@ -51,6 +51,25 @@ namespace Blue.Tests
             }
         }
 
+        /// <summary>
+        /// Closes each modal window of type T that opens while the timer runs, after seen has
+        /// looked at it.
+        /// </summary>
+        static Timer Closing<T>(Action<T> seen) where T : Form
+        {
+            Timer closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (T window in Application.OpenForms.OfType<T>().ToArray())
+                {
+                    seen(window);
+                    window.Close();
+                }
+            };
+            closer.Start();
+            return closer;
+        }
+
         [Fact]
         public void StartAsksToRegisterALicenceNotRegisteredYet()
         {
@@ -58,18 +77,8 @@ namespace Blue.Tests
             {
                 Engine.SetLicense("Blue (1234-5678)", false, DateTime.MinValue);
                 int asked = 0;
-                Timer closer = new Timer { Interval = 100 };
-                closer.Tick += (s, e) =>
-                {
-                    foreach (register dialog in Application.OpenForms.OfType<register>().ToArray())
-                    {
-                        asked++;
-                        dialog.Close();
-                    }
-                };
-                closer.Start();
-                main.Show();
-                closer.Stop();
+                using (Closing<register>(dialog => asked++))
+                    main.Show();
                 Assert.Equal(1, asked);
             }
             using (BlueMain main = StartBlue())
@@ -200,18 +209,8 @@ namespace Blue.Tests
                 Engine.SetLicense("Blue (1234-5678)", false, DateTime.MinValue);
                 register dialog = FilledDialog(main);
                 string alerted = null;
-                Timer closer = new Timer { Interval = 100 };
-                closer.Tick += (s, e) =>
-                {
-                    foreach (Alert alert in Application.OpenForms.OfType<Alert>().ToArray())
-                    {
-                        alerted = alert.Controls.OfType<Label>().Single().Text;
-                        alert.Close();
-                    }
-                };
-                closer.Start();
-                Find<Button>(dialog, "RegisterBtn").PerformClick();
-                closer.Stop();
+                using (Closing<Alert>(alert => alerted = alert.Controls.OfType<Label>().Single().Text))
+                    Find<Button>(dialog, "RegisterBtn").PerformClick();
                 Assert.Equal(strings.GetString("RegFailed"), alerted);
                 Assert.True(dialog.Visible);
                 Assert.Equal(DialogResult.None, dialog.DialogResult);
