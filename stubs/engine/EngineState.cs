@@ -107,7 +107,7 @@ namespace RetrospectDirectEngine
             return v ?? Default(kind, dimensions);
         }
 
-        public static object Default(DAGkWkt kind, int dimensions)
+        static object Default(DAGkWkt kind, int dimensions)
         {
             if (dimensions > 0)
                 return new ArrayList();
