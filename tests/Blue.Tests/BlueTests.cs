@@ -118,17 +118,17 @@ namespace Blue.Tests
                 Assert.Equal(all + " every day" + at, Status(StatusInfo.BackupTypes.Backup, "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday", "Sunday").StatusText);
                 StatusInfo onDemand = Status(StatusInfo.BackupTypes.Backup, "Monday");
                 onDemand.AutoOn = false;
-                Assert.Equal(all + " on demand", onDemand.StatusText);
-                Assert.Equal(all + " on demand", Status(StatusInfo.BackupTypes.Backup).StatusText);
+                Assert.Equal(all + " on demand.", onDemand.StatusText);
+                Assert.Equal(all + " on demand.", Status(StatusInfo.BackupTypes.Backup).StatusText);
 
                 StatusInfo byType = Status(StatusInfo.BackupTypes.Backup);
                 byType.BackupBy = StatusInfo.BackupByTypes.ByType;
                 byType.BkupSelectors = new[] { "Music", "Pictures" };
-                Assert.Equal("Music and Pictures on your computer are backed up to E: on demand", byType.StatusText);
+                Assert.Equal("Music and Pictures on your computer are backed up to E: on demand.", byType.StatusText);
                 byType.BkupSelectors = new[] { "Music", "Pictures", "Movies" };
-                Assert.Equal("Music and 2 other kinds of files on your computer are backed up to E: on demand", byType.StatusText);
+                Assert.Equal("Music and 2 other kinds of files on your computer are backed up to E: on demand.", byType.StatusText);
 
-                Assert.Equal("All files on your computer are copied to E: on demand", Status(StatusInfo.BackupTypes.Copy).StatusText);
+                Assert.Equal("All files on your computer are copied to E: on demand.", Status(StatusInfo.BackupTypes.Copy).StatusText);
 
                 StatusInfo running = Status(StatusInfo.BackupTypes.Backup);
                 running.IsExecuting = true;
