@@ -60,9 +60,9 @@ namespace RetrospectDirectEngine
         }
 
         /// <summary>
-        /// The plainest form: "[session]" then "Name = value" lines, and a "[volume NAME]" section
-        /// for each volume. Arrays are comma-separated; dates are read in the invariant culture.
-        /// The licence is not read from it.
+        /// The plainest form: "[session]" then "Name = value" lines, an "[execution unit]" section
+        /// for the unit, and a "[volume NAME]" section for each volume. Arrays are comma-separated;
+        /// dates are read in the invariant culture. The licence is not read from it.
         /// </summary>
         void load(string stateFile)
         {
@@ -77,6 +77,8 @@ namespace RetrospectDirectEngine
                     string section = line.Trim('[', ']').Trim();
                     if (section == "session")
                         target = Session;
+                    else if (section == "execution unit")
+                        target = ExecutionUnit;
                     else if (section.StartsWith("volume "))
                     {
                         target = Create("RVolume");

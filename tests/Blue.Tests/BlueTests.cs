@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
+using PrivaVia.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG;
 using Xunit;
 using Engine = engine::RetrospectDirectEngine.RDAccess;
 
@@ -41,6 +42,15 @@ namespace Blue.Tests
                 Assert.Equal(strings.GetString("Unlicensed"), main.statusLabel.Text);
 
                 Engine.SetLicense("Blue (1234-5678)", false, DateTime.MinValue);
+                main.UpdateStatus();
+                Assert.Equal("Backing up, C:\nCopied 40 of 100 bytes.", main.statusLabel.Text);
+
+                RExecutionUnit unit = main.retroConnection.Session.GetExecutionUnit();
+                unit.RemainingTime = 0L;
+                main.UpdateStatus();
+                Assert.Equal("Backing up, C:\nPreparing.", main.statusLabel.Text);
+
+                unit.Executing = false;
                 main.UpdateStatus();
                 Assert.Equal("All files on your computer are backed up to E: on Monday and Wednesday at "
                     + new DateTime(2026, 12, 14, 22, 0, 0).ToString("t") + ".", main.statusLabel.Text);

@@ -139,6 +139,10 @@ namespace Blue
 			long total = unit.TotalBytes;
 			status.TotalBytes = total.ToString();
 			status.DoneBytes = (total - (long)unit.RemainingBytes).ToString();
+			// The remaining time is in 100-nanosecond ticks, as the wire's FILETIME dates; 0 is no
+			// progress yet.
+			long remaining = unit.RemainingTime;
+			status.completionTime = remaining == 0 ? DateTime.MinValue : DateTime.Now.AddTicks(remaining);
 
 			status.NeedUpdate = false;
 			status.PendingUpdate = true;
