@@ -1194,8 +1194,8 @@ internal partial class Module1
         }
         Module1.TMemoryClear((TMemory*)ptr2);
         // This runs only after both output lists are filled, so it works on the complete sets from
-        // this collection.
-        Module1.RNListRemoveList(delIDs, modIDs);
+        // this collection: a deleted ID is reported as deleted, not as modified.
+        Module1.RNListRemoveList(modIDs, delIDs);
     }
 
     /// <summary>
