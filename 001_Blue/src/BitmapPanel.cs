@@ -352,9 +352,8 @@ namespace Blue
 
 		private void LoadImages( Image newBackground )
 		{
-			// The loop starts at 1, so TopLeft is not re-cut from the background and keeps its
-			// earlier slice.
-			for( int i = 1; i < Rects.Length; ++i ) 
+			// Every slot, TopLeft included, is cut anew from the new background.
+			for( int i = 0; i < Rects.Length; ++i ) 
                 SetImage( newBackground, i );
 		}
 
@@ -377,6 +376,7 @@ namespace Blue
 			if ( imgBkgnd != null )
 				bmp = new Bitmap( imgBkgnd );
 			SetImage( bmp, r, newRect );
+			if ( bmp != null ) bmp.Dispose();
 		}
 
 		private void SetImage( Bitmap bmpBkgnd, int r, Rectangle newRect )
@@ -467,8 +467,11 @@ namespace Blue
 
 		private void SetImage( Bitmap bmpBkgnd, int r )
 		{
-			// A slot with an empty rectangle or no source image is cleared; Clone throws when the
-			// rectangle falls outside the source bitmap.
+			// The old slice is released first. A slot with an empty rectangle or no source image
+			// is cleared; Clone throws when the rectangle falls outside the source bitmap, which
+			// also leaves the slot cleared.
+			if( bmps[r] != null ) bmps[r].Dispose();
+			bmps[r] = null;
 			if( rects[r].IsEmpty || bmpBkgnd == null ) 
 			{
 				bmps[r] = null;
@@ -487,24 +490,27 @@ namespace Blue
 			if ( bmpBkgnd != null ) 
 				bmp = new Bitmap( bmpBkgnd );
 			SetImage( bmp, r );
+			if ( bmp != null ) bmp.Dispose();
 		}
 
 		private void MakeBrush( int r )
 		{
-			// When the bitmap is cleared the old brush is kept, so the drawing code checks bmps,
-			// not brushes, before using a brush.
+			// The old brush is released; a cleared bitmap gets no new one, and the drawing code
+			// checks bmps, not brushes, before using a brush.
+			if( brushes[r] != null ) brushes[r].Dispose();
+			brushes[r] = null;
 			if( bmps[r] != null ) 
 				brushes[r] = new TextureBrush( bmps[r], WrapMode.Tile, new Rectangle( 0, 0, bmps[r].Width, bmps[r].Height ) );
 		}
 
 		private void CreateBackgroundBitmap( Graphics g )
 		{
+			Graphics offscreenGraphics = null;
 			try 
 			{
-				// The old bitmap is disposed but the field keeps its reference until the
-				// reassignment below; if the early return is taken, a disposed bitmap stays in the
-				// field.
+				// The old bitmap is disposed and dropped, so an early return leaves no bitmap.
 				if( offscreenBitmap != null ) offscreenBitmap.Dispose();
+				offscreenBitmap = null;
 				
 				
                 // Without a TopLeft piece no offscreen bitmap is built, and OnPaintBackground
@@ -514,11 +520,11 @@ namespace Blue
 				
 					
 				offscreenBitmap = new Bitmap( Width, Height, g );
-				Graphics offscreenGraphics = Graphics.FromImage( offscreenBitmap );
+				offscreenGraphics = Graphics.FromImage( offscreenBitmap );
 
                 // Drawing order matters: middle first, then edges, then corners, so corners cover
                 // where edges overlap and TopLeft is drawn last.
-                if( brushes[Rects.Middle] == null ) 
+                if( bmps[Rects.Middle] == null ) 
 				{
 					if( defaultBrush== null )
 						defaultBrush = new SolidBrush( BackColor );
@@ -573,11 +579,7 @@ namespace Blue
 				
 				offscreenGraphics.DrawImage( bmps[Rects.TopLeft], 0, 0, bmps[Rects.TopLeft].Width, bmps[Rects.TopLeft].Height );
 
-				// The transparency colour is always taken from the top-left pixel after the
-				// TopLeft piece is drawn, replacing whatever TransparencyKey held; the check below
-				// therefore compares the pixel with itself.
-				transparencyColor = offscreenBitmap.GetPixel(0,0);
-
+				// The top-left pixel is expected to be the TransparencyKey colour.
 				if ( offscreenBitmap.GetPixel(0,0) != transparencyColor )
 				{
 					Console.WriteLine("first pixel is NOT transparent");
@@ -595,6 +597,10 @@ namespace Blue
 			} 
 			catch {
 				Console.WriteLine("Exception in CreateBackgroundBitmap");
+				// A half-drawn bitmap is not kept; paint falls back to the base painting.
+				if( offscreenGraphics != null ) offscreenGraphics.Dispose();
+				if( offscreenBitmap != null ) offscreenBitmap.Dispose();
+				offscreenBitmap = null;
 			}
 		}
 

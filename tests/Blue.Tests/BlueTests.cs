@@ -247,6 +247,38 @@ namespace Blue.Tests
             {
                 return BitmapToRegion(bitmap, transparent);
             }
+
+            public void PaintOn(Graphics g)
+            {
+                OnPaintBackground(new PaintEventArgs(g, ClientRectangle));
+            }
+        }
+
+        [Fact]
+        public void BitmapPanelDrawsTheSkinItIsGivenInAnyOrder()
+        {
+            using (Bitmap skin = new Bitmap(2, 1))
+            using (Bitmap screen = new Bitmap(10, 10))
+            using (Graphics g = Graphics.FromImage(screen))
+            using (Panel panel = new Panel())
+            {
+                skin.SetPixel(0, 0, Color.Red);
+                skin.SetPixel(1, 0, Color.Lime);
+                panel.Size = new Size(10, 10);
+                panel.TransparencyKey = Color.Blue;
+                panel.TopLeftRect = new Rectangle(0, 0, 1, 1);
+                panel.MiddleRect = new Rectangle(1, 0, 1, 1);
+                panel.BackgroundImage = skin;
+                panel.PaintOn(g);
+                Assert.Equal(Color.Red.ToArgb(), screen.GetPixel(0, 0).ToArgb());
+                Assert.Equal(Color.Lime.ToArgb(), screen.GetPixel(5, 5).ToArgb());
+                Assert.True(panel.Region.IsVisible(0, 0));
+
+                panel.MiddleRect = Rectangle.Empty;
+                panel.BackColor = Color.White;
+                panel.PaintOn(g);
+                Assert.Equal(Color.White.ToArgb(), screen.GetPixel(5, 5).ToArgb());
+            }
         }
 
         [Fact]

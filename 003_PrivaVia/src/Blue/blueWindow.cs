@@ -70,6 +70,8 @@ namespace Blue
 			bevelPanel.BackgroundImage = skin;
 			// The controls on the panel take the colour of the skin's body.
 			bevelPanel.BackColor = skin.GetPixel(32, 40);
+			// The skin's top-left pixel is the colour cut out of the window's shape.
+			bevelPanel.TransparencyKey = skin.GetPixel(0, 0);
 			// The skin is 64 pixels square: a 28-pixel caption band over the body, 16-pixel sides.
 			bevelPanel.TopLeftRect = new Rectangle(0, 0, 16, 28);
 			bevelPanel.TopRect = new Rectangle(16, 0, 32, 28);
