@@ -1,6 +1,7 @@
 // The engine's stand-in: its DAG server. TCP, a 64-byte handshake, the type init, then framed
 // requests [length][request id][body], each answered under its own id.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -14,6 +15,9 @@ namespace RetrospectDirectEngine
         readonly EngineState state;
         readonly TcpListener listener;
         static long lastScope = DateTime.UtcNow.Ticks;
+        // A client that reconnects brings back its scope id and keeps the catalogue of its type init.
+        readonly Dictionary<long, EngineCatalogue> catalogues = new Dictionary<long, EngineCatalogue>();
+        readonly List<TcpClient> clients = new List<TcpClient>();
         public readonly int Port;
 
         public EngineServer(EngineState state, string address, int port)
@@ -27,9 +31,15 @@ namespace RetrospectDirectEngine
             accepting.Start();
         }
 
+        /// <summary>
+        /// Stops serving and drops the clients it serves, as an engine that stops does.
+        /// </summary>
         public void Stop()
         {
             listener.Stop();
+            lock (clients)
+                foreach (TcpClient client in clients)
+                    client.Close();
         }
 
         void accept()
@@ -39,6 +49,8 @@ namespace RetrospectDirectEngine
                 for (;;)
                 {
                     TcpClient client = listener.AcceptTcpClient();
+                    lock (clients)
+                        clients.Add(client);
                     Thread serving = new Thread(() => serve(client));
                     serving.IsBackground = true;
                     serving.Start();
@@ -70,9 +82,12 @@ namespace RetrospectDirectEngine
             {
                 try
                 {
-                    if (!handshake(net))
+                    long scope;
+                    if (!handshake(net, out scope))
                         return;
-                    EngineCatalogue catalogue = null;
+                    EngineCatalogue catalogue;
+                    lock (catalogues)
+                        catalogues.TryGetValue(scope, out catalogue);
                     DAGstream size;
                     while ((size = read(net, 4)) != null)
                     {
@@ -84,7 +99,8 @@ namespace RetrospectDirectEngine
                         reply.WriteInt32(0);
                         reply.WriteInt32(request.ReadInt32());
                         if (catalogue == null)
-                            catalogue = typeInit(request, reply);
+                            lock (catalogues)
+                                catalogues[scope] = catalogue = typeInit(request, reply);
                         else
                             lock (state)
                                 new EngineCall(state, catalogue, request, reply).Answer();
@@ -104,8 +120,9 @@ namespace RetrospectDirectEngine
         /// Accepts a DAG client of this version with a new scope id, or the scope id it brings
         /// back on a reconnect.
         /// </summary>
-        bool handshake(Stream net)
+        bool handshake(Stream net, out long scope)
         {
+            scope = 0;
             DAGstream hello = read(net, 64);
             if (hello == null || hello.ReadInt32() != 1164796740 || hello.ReadInt32() != 1145128737)
                 return false;
@@ -113,7 +130,7 @@ namespace RetrospectDirectEngine
             int oldest = hello.ReadInt32();
             hello.ReadInt32();
             hello.ReadInt32();
-            long scope = hello.ReadInt64();
+            scope = hello.ReadInt64();
             bool accept = version >= 257 && oldest <= 257;
             if (scope == 0)
                 scope = Interlocked.Increment(ref lastScope);

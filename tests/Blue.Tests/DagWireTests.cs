@@ -1,6 +1,7 @@
 using System;
 using PrivaVia;
 using PrivaVia.DAGns_rdagacc_api_client;
+using PrivaVia.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG;
 using Xunit;
 
 namespace Blue.Tests
@@ -21,12 +22,14 @@ namespace Blue.Tests
             f.Encode_integer(-300);
             f.Encode_integer(0);
             f.Encode_integer(long.MaxValue);
+            f.Encode_integer(long.MinValue);
             var d = ReadBack(f);
             Assert.Equal(-2, d.PeekInt32());
             Assert.Equal(-300L, (long)d.Decode_integer());
             Assert.Equal(0, d.PeekInt32());
             Assert.Equal(0L, (long)d.Decode_integer());
             Assert.Equal(long.MaxValue, (long)d.Decode_integer());
+            Assert.Equal(long.MinValue, (long)d.Decode_integer());
             Assert.Equal(0, d.Remaining());
 
             byte[] bytes = f.Buffer().buffer;
@@ -49,6 +52,7 @@ namespace Blue.Tests
             f.Encode_string("LicenseCode");
             Assert.Equal(new byte[] { 0, (byte)'L', 0, (byte)'i' }, new ArraySegment<byte>(f.Buffer().buffer, 9, 4));
             Assert.Equal("LicenseCode", (string)ReadBack(f).Decode_string());
+            Assert.Equal("", new DAG_string().ToString());
         }
 
         [Fact]
@@ -122,6 +126,26 @@ namespace Blue.Tests
             Assert.True(client.Types.RetrospectDirectEngineDAG.RSession.Register._Exists());
             Assert.Equal("RVolume", client.Types.RetrospectDirectEngineDAG.RVolume._name);
             Assert.Throws<Exception>(() => translator.TypeXlateOut(999999));
+        }
+
+        [Fact]
+        public void AStreamKeepsItsDataWhenCopiedOrGrownAfterARewind()
+        {
+            var s = new DAGstream();
+            s.WriteInt32(258);
+            s.Rewind();
+            Assert.Equal(258, new DAGdeformatter(null, s).ReadInt32());
+            s.Allocate(5000);
+            Assert.Equal(258, s.ReadInt32());
+        }
+
+        [Fact]
+        public void ALocalArrayTakesTheElementsOfTheArrayAssignedToIt()
+        {
+            var volumes = new RVolume[0];
+            var local = new DAG_1d_RVolume(new RVolume[1]);
+            local._Set(new DAG_1d_RVolume(volumes));
+            Assert.Same(volumes, (RVolume[])local);
         }
 
         [Fact]

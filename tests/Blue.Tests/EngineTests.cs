@@ -1,3 +1,4 @@
+extern alias engine;
 using System;
 using System.Linq;
 using PrivaVia;
@@ -28,6 +29,21 @@ namespace Blue.Tests
             Assert.NotNull(session);
             Assert.Same(session, client.Types.RetrospectDirectEngineDAG.RMetaSession.Create().GetSession(7));
             Assert.Equal("Monday", (string)session.DOWMonday);
+        }
+
+        [Fact]
+        public void AClientReconnectsAndAStoppedEngineFaultsItsCalls()
+        {
+            var address = new DAGaddress("127.0.0.1", TestEngine.Start());
+            var client = new DAGclient_RetrospectDirectEngineDAG();
+            client.Connect(address);
+            RSession session = client.Types.RetrospectDirectEngineDAG.RMetaSession.Create().GetSession(0);
+            client.Connect(address);
+            Assert.Equal("Monday", (string)session.DOWMonday);
+
+            engine::RetrospectDirectEngine.RDAccess.EndServing();
+            var e = Assert.ThrowsAny<Exception>(() => session.AutomaticScheduled = false);
+            Assert.Contains("connection closed", e.Message);
         }
 
         [Fact]

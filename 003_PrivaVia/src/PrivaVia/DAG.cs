@@ -715,6 +715,10 @@ internal class WinRequestor : DAGrequestor
 		catch ( Exception ex )
 		{
 			string trace = ex.StackTrace;
+			// A fault while the monitor is held releases it, so other requests do not wait
+			// forever; the fault then reaches the caller.
+			try { m_monitor.ReleaseMutex(); } catch ( ApplicationException ) { }
+			throw;
 		}
 	}
 	public   override DAGeCoderConstants Handshake ( ref long connguid )

@@ -24,8 +24,8 @@ internal class DAGstream {
         size = size + bufferquant - size % bufferquant;
 
         byte[] newbuffer = new byte[size];
-        // Copies only the bytes before the mark into the new buffer.
-        System.Buffer.BlockCopy(m_buffer, 0, newbuffer, 0, m_mark);
+        // Copies all the data, up to m_used, into the new buffer.
+        System.Buffer.BlockCopy(m_buffer, 0, newbuffer, 0, m_used);
         m_buffer = newbuffer;
         m_bufsize = size;
     }
@@ -47,15 +47,14 @@ internal class DAGstream {
     }
 
     /// <summary>
-    /// The new buffer has the same capacity as the source. Only the bytes before the source's mark
-    /// are copied.
+    /// The new buffer has the same capacity as the source. All the source's data is copied.
     /// </summary>
     public DAGstream(DAGstream source) {
         m_bufsize = source.m_bufsize;
         m_buffer = new byte[m_bufsize];
         m_used = source.m_used;
         m_mark = source.m_mark;
-        System.Buffer.BlockCopy(source.m_buffer, 0, m_buffer, 0, m_mark);
+        System.Buffer.BlockCopy(source.m_buffer, 0, m_buffer, 0, m_used);
     }
 
     /// <summary>

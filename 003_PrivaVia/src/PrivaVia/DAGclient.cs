@@ -45,12 +45,12 @@ abstract class DAGclient
 	}
 
 	/// <summary>
-	/// Wraps to 1 once the counter overflows negative, so request ids stay positive.
+	/// Wraps to 1 before the counter would overflow, so request ids stay positive.
 	/// </summary>
 	internal int nextTid()
 	{
 		lock (this) {
-			if (m_lastreqid < 0)
+			if (m_lastreqid < 0 || m_lastreqid == int.MaxValue)
 				m_lastreqid = 0;
 			return ++m_lastreqid;
 		}
@@ -121,6 +121,8 @@ abstract class DAGclient
 			m_channel.Disconnect();
 			m_channel = null;
 		}
+		// A new channel is handshaken again: a reconnect brings back the scope id.
+		m_connected = false;
 	}
 
 	private bool IsConnected()

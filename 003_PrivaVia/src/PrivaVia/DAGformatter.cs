@@ -81,13 +81,13 @@ class DAGformatter : DAGstream
 	{
 		int i = 0;
 		long l = (long)val;
-		// long.MinValue stays negative after negation, so the loop would not end.
+		// long.MinValue stays negative after negation; the unsigned shift still ends the loop.
 		if (l < 0)
 			l = -l;
 		int w = AllocateCount();
 		while (l != 0) {
 			WriteInt8((byte)(l & 0xff));
-			l >>= 8;
+			l = (long)((ulong)l >> 8);
 			i++;
 		}
 		if ((long)val < 0)

@@ -187,7 +187,7 @@ class DAG_string : DAGvalue
 
 	public override string ToString()
 	{
-		return m_value.ToString();
+		return m_value ?? "";
 	}
 }
 }

@@ -138,9 +138,9 @@ namespace PrivaVia.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG
         {
             if (_value != null)
             {
-                // The target is local, so it ends up holding the source proxy itself rather than
-                // its elements.
-                _value = _rhs;
+                // The target is local, so it takes the source's elements, fetched from the engine
+                // when the source is remote.
+                _value = (RExecutionHistory[])_rhs;
                 return;
             }
 

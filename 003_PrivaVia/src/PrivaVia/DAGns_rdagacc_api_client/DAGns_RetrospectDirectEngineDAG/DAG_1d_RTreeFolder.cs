@@ -84,7 +84,7 @@ class DAG_1d_RTreeFolder : DAGproxy
         public void _Set(DAG_1d_RTreeFolder _rhs)
         {
                 if (_value != null) {
-                        _value = _rhs;
+                        _value = (RTreeFolder[])_rhs;
                         return;
                 }
                 if (_rhs._value != null) {

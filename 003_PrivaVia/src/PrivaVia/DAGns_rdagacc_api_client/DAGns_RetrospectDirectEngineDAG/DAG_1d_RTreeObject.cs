@@ -82,7 +82,7 @@ class DAG_1d_RTreeObject : DAGproxy
         public void _Set(DAG_1d_RTreeObject _rhs)
         {
                 if (_value != null) {
-                        _value = _rhs;
+                        _value = (RTreeObject[])_rhs;
                         return;
                 }
                 if (_rhs._value != null) {
