@@ -27,12 +27,15 @@ namespace Blue.Tests
             Assert.Equal("Online", disks[0].status);
             Assert.Equal("298GB", disks[0].totalSize);
             Assert.Equal("148GB", disks[0].freeSize);
+            Assert.Equal(new[] { "", "*" }, new[] { disks[2].dyn, disks[2].gpt });
+            Assert.Null(tool.GetPartitiosInfo(7));
 
             PartitionBasicInfo[] partitions = tool.GetPartitiosInfo(0);
             Assert.Equal(new[] { "Primary", "Extended" }, partitions.Select(p => p.type));
             Assert.Equal(2, partitions[1].partitionIndex);
             Assert.Equal("50GB", partitions[1].size);
             Assert.Equal("102401MB", partitions[1].offset);
+            Assert.Equal(3, tool.GetDisksInfo().Length);
 
             Assert.Null(tool.GetPartitiosInfo(2));
             Assert.Contains("Dynamic Data", tool.ErrorStr);
@@ -49,6 +52,8 @@ namespace Blue.Tests
             PartitionDetailInfo extended = tool.GetPartitionDetailInfo(0, 2);
             Assert.Equal("0F", extended.type);
             Assert.Null(extended.volumesInfo);
+            VolumeInfo reserved = tool.GetPartitionDetailInfo(2, 1).volumesInfo.Single();
+            Assert.Equal(new object[] { '\0', "Reserved" }, new object[] { reserved.letter, reserved.label });
             tool.ExitDiskTool();
         }
 
@@ -85,6 +90,7 @@ namespace Blue.Tests
             Assert.Contains("label cannot be empty", tool.ErrorStr);
             Assert.False(tool.FormatPartiton('C', "NTFS", "a&del"));
             Assert.Contains("invalid characters", tool.ErrorStr);
+            Assert.False(tool.FormatPartiton('Q', "NTFS", "DATA"));
 
             Assert.True(tool.FormatPartiton('C', "fat32", "DATA", true));
             VolumeInfo volume = tool.GetPartitionDetailInfo(0, 1).volumesInfo.Single();

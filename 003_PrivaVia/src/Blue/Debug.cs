@@ -53,10 +53,16 @@ namespace Blue
 					if( File.Exists(retroDebugFile) )
 					{
 						FileStream stream = File.Open(retroDebugFile, FileMode.Append);
-						UTF8Encoding sem = new UTF8Encoding( true );                    
-						byte[] info = sem.GetBytes(text+"\r\n" );
-						stream.Write(info, 0, info.Length);
-						stream.Close();
+						try
+						{
+							UTF8Encoding sem = new UTF8Encoding( true );                    
+							byte[] info = sem.GetBytes(text+"\r\n" );
+							stream.Write(info, 0, info.Length);
+						}
+						finally
+						{
+							stream.Close();
+						}
 					}
 
 				}

@@ -84,6 +84,7 @@ namespace Blue
                 bool isTitleLine = true;
                 string targetStr = "Disk ###";
                 bool started = false;
+                int gptColumn = 0;
                 string line;
                 while ((line = m_proc.StandardOutput.ReadLine()) != null)
                 {
@@ -94,6 +95,8 @@ namespace Blue
                         if (line.IndexOf(targetStr, StringComparison.CurrentCultureIgnoreCase) > 0)
                         {
                             isTitleLine = false;
+                            // Where the Gpt column starts in a row's text after "Disk".
+                            gptColumn = line.IndexOf("Gpt") - line.IndexOf(targetStr) - "Disk".Length;
                         }
                         continue;
                     }
@@ -103,11 +106,12 @@ namespace Blue
                     if (started && line == "") break; //have finished reading disks info
    
                     // After the header, any line containing "Disk" counts as a row. The rows are
-                    // joined with no separator and split again on "Disk" below.
+                    // joined with no separator and split again on "Disk" below; the asterisk that
+                    // marks the selected disk's row is dropped.
                     targetStr = "Disk"; 
                     if (line.IndexOf(targetStr, StringComparison.CurrentCultureIgnoreCase) >= 0)
                     {
-                        retStr += line;
+                        retStr += line.TrimStart(' ', '*');
                         started = true; //have started to read disk Info
                     }
                 }
@@ -126,14 +130,16 @@ namespace Blue
                     // Example: " 0    Online          298 GB     0 B" splits into
                     // {"0","Online","298","GB","0","B"}. That gives totalSize "298GB" and freeSize
                     // "0B". The Dyn and Gpt columns are present only when marked, so they default
-                    // to "".
+                    // to ""; a mark in the Gpt column is told from one in the Dyn column by where
+                    // it stands.
                     string[] items = disks[i].Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+                    bool gpt = disks[i].Length > gptColumn && disks[i].Substring(gptColumn).Trim().Length > 0;
                     disksInfo[i].diskIndex = int.Parse(items[0]);
                     disksInfo[i].status = items[1];
                     disksInfo[i].totalSize = items[2] + items[3];
                     disksInfo[i].freeSize = items[4] + items[5];
-                    disksInfo[i].dyn = items.Length > 6 ? items[6]: "";
-                    disksInfo[i].gpt = items.Length > 7 ? items[7] : "";
+                    disksInfo[i].dyn = items.Length > (gpt ? 7 : 6) ? items[6]: "";
+                    disksInfo[i].gpt = gpt ? items[items.Length - 1] : "";
                 }
      
                 return disksInfo;
@@ -169,7 +175,7 @@ namespace Blue
                 ExecuteCmd(cmdLine);
                 successStr = string.Format("Disk {0} is now the selected disk", diskIndex);
                 // Consumes the selection output, so the following read starts at the list output.
-                IsCmdComplished(successStr);
+                if (!IsCmdComplished(successStr)) return null;
             }
 
             cmdLine = "list partition";
@@ -256,7 +262,7 @@ namespace Blue
                 cmdLine = string.Format("select disk {0}", diskIndex);
                 ExecuteCmd(cmdLine);
                 successStr = string.Format("Disk {0} is now the selected disk", diskIndex);
-                IsCmdComplished(successStr);
+                if (!IsCmdComplished(successStr)) return null;
             }
 
             if (partitionIndex >= 0)
@@ -264,7 +270,7 @@ namespace Blue
                 cmdLine = string.Format("select partition {0}", partitionIndex);
                 ExecuteCmd(cmdLine);
                 successStr = string.Format("partition {0} is now the selected partition", partitionIndex);
-                IsCmdComplished(successStr);
+                if (!IsCmdComplished(successStr)) return null;
             }        
         
             PartitionDetailInfo partitionDetailInfo = new PartitionDetailInfo();
@@ -333,9 +339,10 @@ namespace Blue
                 targetStr = "Volume ###";
                 retStr = null;
                 bool started = false;
+                int ltrColumn = 0, labelColumn = 0, fsColumn = 0;
                 string line;
                 // When this text appears, the partition is returned with volumesInfo left unset.
-                string markStr = "There is no volume associated with this partition";
+                string markStr = "associated with this partition";
                 while ((line = m_proc.StandardOutput.ReadLine()) != null)
                 {
                     if (line.IndexOf(markStr, StringComparison.CurrentCultureIgnoreCase)>=0)
@@ -348,6 +355,11 @@ namespace Blue
                         if (line.IndexOf(targetStr, StringComparison.CurrentCultureIgnoreCase) > 0)
                         {
                             isTitleLine = false;
+                            // Where the Ltr, Label and Fs columns start in a row's text after "Volume".
+                            int volumeEnd = line.IndexOf(targetStr) + "Volume".Length;
+                            ltrColumn = line.IndexOf("Ltr") - volumeEnd;
+                            labelColumn = line.IndexOf("Label") - volumeEnd;
+                            fsColumn = line.IndexOf("Fs") - volumeEnd;
                         }
                         continue;
                     }
@@ -401,10 +413,10 @@ namespace Blue
                     //Volume ### Ltr, Label and Fs
                     string strStatusBack = volumes[i].Substring(0,
                                         volumes[i].LastIndexOf(strPartiton));      
-                    // Tokens before the type are the volume number, then an optional letter and an
-                    // optional label, in that order. For example, {"0","C","NTFS"} gives volume 0,
-                    // letter 'C' and label "NTFS". char.Parse throws if the second token is longer
-                    // than one character, which makes the method return null.
+                    // The first token before the type is the volume number. The letter and the label
+                    // are read from their columns, so either may be missing; for example
+                    // "Volume 0     C   System       NTFS" gives volume 0, letter 'C' and label
+                    // "System".
                     items = strStatusBack.Split(new string[] { " " }, 
                                     StringSplitOptions.RemoveEmptyEntries);
                     //Sample data: {"0", "C", "NTFS"}
@@ -416,8 +428,10 @@ namespace Blue
                     }
 
                     volumesInfo[i - 1].volumeIndex = int.Parse(items[0]);
-                    if (items.Length > 1) volumesInfo[i - 1].letter = char.Parse(items[1]);
-                    if (items.Length > 2) volumesInfo[i - 1].label = items[2];
+                    string letter = volumes[i].Substring(ltrColumn, labelColumn - ltrColumn).Trim();
+                    string label = volumes[i].Substring(labelColumn, fsColumn - labelColumn).Trim();
+                    if (letter.Length > 0) volumesInfo[i - 1].letter = char.Parse(letter);
+                    if (label.Length > 0) volumesInfo[i - 1].label = label;
                 }
                 
                 return partitionDetailInfo;
@@ -444,7 +458,7 @@ namespace Blue
             retStr = null;
             ExecuteCmd(cmdLine);
             string successStr = string.Format("Disk {0} is now the selected disk", diskIndex);
-            IsCmdComplished(successStr);
+            if (!IsCmdComplished(successStr)) return false;
 
             // "clean" removes every partition on the selected disk before the new ones are
             // created.
@@ -453,7 +467,7 @@ namespace Blue
                 cmdLine = "clean";
                 ExecuteCmd(cmdLine);
                 successStr = "DiskPart succeeded in cleaning the disk";
-                IsCmdComplished(successStr);
+                if (!IsCmdComplished(successStr)) return false;
             }
 
             try
@@ -509,7 +523,7 @@ namespace Blue
                     cmdLine = string.Format("create partition {0} {1} {2} ", type, size, offset);
                     ExecuteCmd(cmdLine);
                     successStr = "DiskPart succeeded in creating the specified partition";
-                    IsCmdComplished(successStr);
+                    if (!IsCmdComplished(successStr)) return false;
                     
                     //Primary partition should activate
                     bool ignoreCase = true;
@@ -517,14 +531,14 @@ namespace Blue
                     {
                         ExecuteCmd("active");
                         successStr = "DiskPart marked the current partition as active";
-                        IsCmdComplished(successStr);
+                        if (!IsCmdComplished(successStr)) return false;
                     }
 
                     if (string.Compare(type, partitionTypeStrs[1], ignoreCase) != 0)    // Not Extended
                     {
                         ExecuteCmd("assign");
                         successStr = "DiskPart successfully assigned the drive letter or mount point";
-                        IsCmdComplished(successStr);
+                        if (!IsCmdComplished(successStr)) return false;
                     }
                 }
                 return true;
@@ -541,24 +555,32 @@ namespace Blue
         /// </summary>
         /// <param name="successStr">success string</param>
         /// <returns>true: findout sucessStr
-        ///          false: nothing read</returns>
+        ///          false: the command failed</returns>
         private bool IsCmdComplished(string successStr)
         {
             string line;
+            bool prompted = false;
             bool beginRead = false;
-            // Reads up to the first blank line after a line containing successStr, which drains
-            // that command's output. If the text never appears, this keeps reading until the
-            // stream ends.
+            bool found = false;
+            // The command's answer follows diskpart's prompt and ends at the first blank line after
+            // its text, which drains it whether or not it holds successStr. Output before the
+            // prompt, such as diskpart's banner, is skipped.
             while ((line = m_proc.StandardOutput.ReadLine()) != null)
             {
                 if (beginRead && line == "") break;
                 if (line.IndexOf(successStr, StringComparison.CurrentCultureIgnoreCase) >= 0)
                 {
-                    beginRead = true;
+                    found = true;
                 }
+                if (line.StartsWith("DISKPART>"))
+                {
+                    prompted = true;
+                    line = line.Substring("DISKPART>".Length).Trim();
+                }
+                if (prompted && line != "") beginRead = true;
                 continue;
             }
-            return true;
+            return found;
         }
 
         /// <summary>
@@ -651,17 +673,20 @@ namespace Blue
             cmdLine = string.Format("echo y | format {0}:{1} {2} {3} /x", 
                 letter, fsStr, labelStr, quickStr);
             ExecuteCmd(cmdLine);
+            string endStr = "Format has ended";
+            ExecuteCmd("echo " + endStr);
 
             string successStr = "are available";
             string line;
-            // Blocks until a line containing "are available" appears, which is taken as the end of
-            // format's output.
-            while (((line = m_proc.StandardOutput.ReadLine()).IndexOf(successStr)) < 0)
+            bool formatted = false;
+            // Reads up to the line that the echo after format prints, whether format succeeded or
+            // not. A line containing "are available" tells of success.
+            while ((line = m_proc.StandardOutput.ReadLine()) != null && line != endStr)
             {
-              
+                if (line.IndexOf(successStr) >= 0) formatted = true;
             }
             
-            return true;
+            return formatted;
         }
 
         private void ExitDiskpartMode()

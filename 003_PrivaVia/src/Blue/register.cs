@@ -72,8 +72,8 @@ namespace Blue
 					myControl.Top += 20;
 			}
 
-			// The handler stays attached for the form's lifetime, so OnIdle must tolerate a hidden
-			// form.
+			// The handler stays attached until the form is disposed, so OnIdle must tolerate a
+			// hidden form.
 			if (!idleHooked)
 			{
 				Application.Idle += new System.EventHandler(this.OnIdle);
@@ -87,6 +87,7 @@ namespace Blue
 		{
 			if (disposing)
 			{
+				Application.Idle -= new System.EventHandler(this.OnIdle);
 				if (components != null)
 				{
 					components.Dispose();
