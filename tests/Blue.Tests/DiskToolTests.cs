@@ -29,6 +29,7 @@ namespace Blue.Tests
             Assert.Equal("148GB", disks[0].freeSize);
             Assert.Equal(new[] { "", "*" }, new[] { disks[2].dyn, disks[2].gpt });
             Assert.Null(tool.GetPartitiosInfo(7));
+            Assert.Empty(tool.GetPartitiosInfo(1));
 
             PartitionBasicInfo[] partitions = tool.GetPartitiosInfo(0);
             Assert.Equal(new[] { "Primary", "Extended" }, partitions.Select(p => p.type));

@@ -189,6 +189,12 @@ namespace Blue
                 string line;
                 while ((line = m_proc.StandardOutput.ReadLine()) != null)
                 {
+                    // A disk without partitions gets this sentence instead of a table.
+                    if (line.IndexOf("There are no partitions", StringComparison.CurrentCultureIgnoreCase) >= 0)
+                    {
+                        return new PartitionBasicInfo[0];
+                    }
+
                     if (isTitleLine)
                     {
                         // Same header test as in GetDisksInfo, but matching "Partition ###".
