@@ -42,7 +42,7 @@ namespace Blue
 			sbyte[] cDisplay = new sbyte[] { (sbyte)'D', (sbyte)'I', (sbyte)'S', (sbyte)'P', (sbyte)'L', (sbyte)'A', (sbyte)'Y', (sbyte)'\0' };
 			// "DISPLAY" asks for an information context for the whole screen, which must be
 			// released with DeleteDC.
-			IntPtr dctx = CreateIC(cDisplay, new System.IntPtr(0), new System.IntPtr(0), new System.IntPtr(0));
+			IntPtr dctx = CreateIC(cDisplay, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
 
 			// Find out the number of colors.
 			int numColors = GetDeviceCaps( dctx, 24);
@@ -390,11 +390,9 @@ namespace Blue
 			if (bitmap == null) 
 				throw new ArgumentNullException("Bitmap", "Bitmap cannot be null!");
  
-			// width is bound to the bitmap's Height and height to its Width, so in the loops below
-			// i walks rows (0..Height-1) and j, k walk columns; GetPixel(x, y) is called as
-			// (column, row).
-			int width = bitmap.Height;
-			int height = bitmap.Width;
+			// i walks rows and j, k walk columns; GetPixel(x, y) is called as (column, row).
+			int height = bitmap.Height;
+			int width = bitmap.Width;
 			int y = 0; 
 	
 			GraphicsPath path = new GraphicsPath();
@@ -413,7 +411,7 @@ namespace Blue
 			}
 	
 			// create region minus unnecessary transparency first by scanning by line
-			for ( int i = 0; i < width; i++ ) 
+			for ( int i = 0; i < height; i++ ) 
 			{
 				// Rows whose leftmost pixel is opaque are collected into one full-width band; y
 				// counts how many such rows are stacked directly above row i.
@@ -424,18 +422,18 @@ namespace Blue
 					{
 						// The band of y opaque rows ending just above row i becomes one rectangle,
 						// e.g. i = 10, y = 4 covers rows 6 to 9 across the full width.
-						path.AddRectangle(new Rectangle(0,i-y,height,y));
+						path.AddRectangle(new Rectangle(0,i-y,width,y));
 						y = 0; 
 					}
 					// if the leftmost pixel is transparent, attempt to exclude facing transparent pixels on the same row
-					for ( int j = 0; j < height; j++ )
+					for ( int j = 0; j < width; j++ )
 					{
 						if ( bitmap.GetPixel(j,i) != transparencyColor ) 
 						{
 							// Scan back from the right edge to the last opaque pixel, so only the
 							// span from the first to the last opaque pixel on the row is kept;
 							// transparent pixels between them stay inside.
-							int k = height-1;
+							int k = width-1;
 							for( ; k > j; --k )
 							{
 								if ( bitmap.GetPixel(k,i) != transparencyColor )
@@ -458,7 +456,7 @@ namespace Blue
 	
 			// need this last case
 			if ( y > 0 ) 
-				path.AddRectangle(new Rectangle(0,width-y,height,y));
+				path.AddRectangle(new Rectangle(0,height-y,width,y));
 			
 			Region r2 = new Region(path);
 			path.Dispose();
