@@ -75,7 +75,12 @@ internal partial class Module1
     public static extern int TransBlock(int p0, int p1, int p2);
 
     // Class records from MesonLookup, cached by the methods that use them.
-    internal static int db, dd, de, ef, eg, eh, ei, ej, el, em, en, eo, ep, eq, er, es, et, eu, ew, ey, fa;
+    internal static int outRemoteConstructRecord, outRemoteDestructRecord, outRemoteRestartTimerRecord;
+    internal static int refMapConstructRecord, refMapDestructRecord, refMapGetIDRecord, refMapGetRefnumRecord,
+        refMapGetTypeModuleRecord, refMapGetChangesRecord, refMapGetParentIDRecord, refMapGetNameRecord,
+        refMapGetItemTypeRecord, refMapSendMessageRecord, refMapGetItemClassRecord, refMapSetSessionRecord,
+        refMapRefreshRecord, refMapItemAddedRecord, refMapItemChangedRecord, refMapItemMovedRecord,
+        refMapItemDeletedRecord, refMapUpdateBlockRecord;
 
     internal static int OutRemoteClass;
     internal static int RefMapClass;

@@ -909,37 +909,37 @@ internal partial class Module1
     /// <summary>
     /// Builds the timer that lives inside this module's instance data. The instance data does not
     /// start at self: the offset is read from the class record at 32 bytes in, and the result is
-    /// added to self. The class record is looked up once and cached in db.
+    /// added to self. The class record is looked up once and cached in outRemoteConstructRecord.
     /// </summary>
     internal static unsafe void OutRemoteConstruct(ModuleData* self)
     {
-        if (db == null)
-            db = Module1.MesonLookup(1080185453);
-        OutRemoteData* t;
+        if (outRemoteConstructRecord == null)
+            outRemoteConstructRecord = Module1.MesonLookup(1080185453);
+        OutRemoteData* timer;
         // The timer is placement-constructed into this slot, not into a separate heap block.
-        // @new(16u, ptr1) returns ptr1, or null if that fails.
-        OutRemoteData* ptr1 = (OutRemoteData*)(*(int*)((nint)db + 32) + (nint)self);
-        t = (OutRemoteData*)Module1.@new(16u, ptr1);
-        // The flag is set only after the constructor returns. If TTimerConstruct throws, the
+        // @new(16u, slot) returns slot, or null if that fails.
+        OutRemoteData* slot = (OutRemoteData*)(*(int*)((nint)outRemoteConstructRecord + 32) + (nint)self);
+        timer = (OutRemoteData*)Module1.@new(16u, slot);
+        // constructed is set only after the constructor returns. If TTimerConstruct throws, the
         // finally block hands the slot back through the matching placement delete. On a null slot
-        // the flag is still set, so nothing is deleted and no constructor runs.
-        bool flag = false;
+        // constructed is still set, so nothing is deleted and no constructor runs.
+        bool constructed = false;
         try
         {
-            if (t == null)
+            if (timer == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
-                Module1.TTimerConstruct((TTimer*)t, 0u, (ModuleData*)null, 1416195442);
-                flag = true;
+                Module1.TTimerConstruct((TTimer*)timer, 0u, (ModuleData*)null, 1416195442);
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
-                Module1.delete((void*)t, (void*)ptr1);
+            if (!constructed)
+                Module1.delete((void*)timer, (void*)slot);
         }
         // The class call comes after the member is built, so the parent step sees a fully
         // constructed timer.
@@ -953,12 +953,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void OutRemoteDestruct(ModuleData* self)
     {
-        if (dd == null)
-            dd = Module1.MesonLookup(1080185453);
-        OutRemoteData* ptr1 = (OutRemoteData*)(*(int*)((nint)dd + 32) + (nint)self);
+        if (outRemoteDestructRecord == null)
+            outRemoteDestructRecord = Module1.MesonLookup(1080185453);
+        OutRemoteData* slot = (OutRemoteData*)(*(int*)((nint)outRemoteDestructRecord + 32) + (nint)self);
         // The destructor runs on the slot itself, because the timer was placement-constructed
         // there. A plain delete here would release memory this method does not own.
-        Module1.TTimerDestruct((TTimer*)ptr1);
+        Module1.TTimerDestruct((TTimer*)slot);
         Module1.tt((ClassData*)OutRemoteClass, 1148417138);
     }
 
@@ -974,12 +974,12 @@ internal partial class Module1
     {
         // The pop count is capped at 100. If a pop fails to lower the depth, the loop still ends
         // and the thread is still unregistered.
-        int num = 0;
+        int pops = 0;
         while (Module1.TThreadDepth(Module1.Thread()) != 0)
         {
             Module1.TThreadPop(Module1.Thread(), 0);
-            ++num;
-            if (num >= 100)
+            ++pops;
+            if (pops >= 100)
                 break;
         }
         Module1.ThreadUnRegister();
@@ -993,9 +993,9 @@ internal partial class Module1
     {
         if (Module1.MEGetRetroExp() == 1)
         {
-            int num = Module1.WindAllClose(-1201, 0);
+            Module1.WindAllClose(-1201, 0);
         }
-        int num1 = Module1.TransBlock(1347635307, 1400133700, 1);
+        Module1.TransBlock(1347635307, 1400133700, 1);
     }
 
     /// <summary>
@@ -1004,11 +1004,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void OutRemoteRestartTimer(ModuleData* self)
     {
-        if (de == null)
-            de = Module1.MesonLookup(1080185453);
+        if (outRemoteRestartTimerRecord == null)
+            outRemoteRestartTimerRecord = Module1.MesonLookup(1080185453);
         // The slot address is recomputed from the cached class record on each call. It is never
         // stored, so it stays correct for whatever self is passed in.
-        Module1.TTimerStart((TTimer*)(*(int*)((nint)de + 32) + (nint)self), 600000u, self, 1416195442);
+        Module1.TTimerStart((TTimer*)(*(int*)((nint)outRemoteRestartTimerRecord + 32) + (nint)self), 600000u, self, 1416195442);
     }
 
     /// <summary>
@@ -1023,7 +1023,7 @@ internal partial class Module1
     {
         if (isQuitting != 0)
         {
-            int num = Module1.CloseHandle(Module1.dc);
+            Module1.CloseHandle(Module1.dc);
             // dc is set to -1 after closing, so no later path sees the old, now closed handle as a
             // live one.
             Module1.dc = -1;
@@ -1039,8 +1039,8 @@ internal partial class Module1
         Module1.ReleaseFork(0);
         RetrospectDirectEngine.RDAccess.BeginServing();
         Module1.td(Module1.td(Module1.MesonLookup(1080185453), 1315272480), 1399157877);
-        int num2 = Module1.Define(1414688628, 1969836880, -1);
-        int num3 = Module1.TThreadPush(Module1.Thread(), 1282371668);
+        Module1.Define(1414688628, 1969836880, -1);
+        Module1.TThreadPush(Module1.Thread(), 1282371668);
     }
 
     internal static void RetroExtInit()
@@ -1056,30 +1056,30 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void RefMapConstruct(ModuleData* self)
     {
-        if (eh == null)
-            eh = Module1.MesonLookup(1080185421);
-        RefMapData* t;
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)eh + 32) + (nint)self);
-        t = (RefMapData*)Module1.@new(2224u, ptr1);
-        // The flag is set only once py has returned. The finally block therefore releases the slot
+        if (refMapConstructRecord == null)
+            refMapConstructRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map;
+        RefMapData* slot = (RefMapData*)(*(int*)((nint)refMapConstructRecord + 32) + (nint)self);
+        map = (RefMapData*)Module1.@new(2224u, slot);
+        // constructed is set only once py has returned. The finally block therefore releases the slot
         // through the placement delete only when construction threw.
-        bool flag = false;
+        bool constructed = false;
         try
         {
-            if (t == null)
+            if (map == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
-                Module1.py(t);
-                flag = true;
+                Module1.py(map);
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
-                Module1.delete((void*)t, (void*)ptr1);
+            if (!constructed)
+                Module1.delete((void*)map, (void*)slot);
         }
         Module1.tt((ClassData*)RefMapClass, 1131639922);
     }
@@ -1090,10 +1090,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void RefMapDestruct(ModuleData* self)
     {
-        if (el == null)
-            el = Module1.MesonLookup(1080185421);
-        RefMapData* p0 = (RefMapData*)(*(int*)((nint)el + 32) + (nint)self);
-        Module1.qa(p0);
+        if (refMapDestructRecord == null)
+            refMapDestructRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapDestructRecord + 32) + (nint)self);
+        Module1.qa(map);
         Module1.tt((ClassData*)RefMapClass, 1148417138);
     }
 
@@ -1108,29 +1108,29 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint RefMapGetID(ModuleData* self, int refnum)
     {
-        if (et == null)
-            et = Module1.MesonLookup(1080185421);
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)et + 32) + (nint)self);
+        if (refMapGetIDRecord == null)
+            refMapGetIDRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapGetIDRecord + 32) + (nint)self);
         if (refnum == 0)
             return 0;
-        RefMapData* ptr2 = (RefMapData*)((nint)ptr1 + 16);
-        uint p0 = (uint)Module1.TDictGet((TDict*)ptr2, refnum);
+        RefMapData* refnumToID = (RefMapData*)((nint)map + 16);
+        uint id = (uint)Module1.TDictGet((TDict*)refnumToID, refnum);
         // A zero result from the dictionary means the reference has no ID yet.
-        if (p0 == 0U)
+        if (id == 0U)
         {
-            *(int*)((nint)ptr1 + 12) = *(int*)((nint)ptr1 + 12) + 1;
+            *(int*)((nint)map + 12) = *(int*)((nint)map + 12) + 1;
             // The counter is raised before it is read, so the first ID handed out is 1 and 0 is
             // never assigned. For example, with the counter at 4, a new refnum gets ID 5 and the
             // counter stays at 5. IDs are never reused, even after a delete, because the counter
             // only grows.
-            p0 = (uint)*(int*)((nint)ptr1 + 12);
+            id = (uint)*(int*)((nint)map + 12);
             // Both directions are written together: refnum to ID at +16 and ID to refnum at +68.
             // Every query by ID relies on +68, and every change event relies on +16, so the two
             // dictionaries must always be updated as a pair.
-            Module1.TDictSet((TDict*)ptr2, refnum, (int)p0);
-            Module1.TDictSet((TDict*)((nint)ptr1 + 68), (int)p0, refnum);
+            Module1.TDictSet((TDict*)refnumToID, refnum, (int)id);
+            Module1.TDictSet((TDict*)((nint)map + 68), (int)id, refnum);
         }
-        return p0;
+        return id;
     }
 
     /// <summary>
@@ -1139,10 +1139,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int RefMapGetRefnum(ModuleData* self, uint thisID)
     {
-        if (ew == null)
-            ew = Module1.MesonLookup(1080185421);
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)ew + 32) + (nint)self);
-        return thisID != 0U ? Module1.TDictGet((TDict*)((nint)ptr1 + 68), (int)thisID) : 0;
+        if (refMapGetRefnumRecord == null)
+            refMapGetRefnumRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapGetRefnumRecord + 32) + (nint)self);
+        return thisID != 0U ? Module1.TDictGet((TDict*)((nint)map + 68), (int)thisID) : 0;
     }
 
     /// <summary>
@@ -1151,9 +1151,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ModuleData* RefMapGetTypeModule(ModuleData* self)
     {
-        if (es == null)
-            es = Module1.MesonLookup(1080185421);
-        return (ModuleData*)*(int*)((nint)self + *(int*)((nint)es + 32) + 4);
+        if (refMapGetTypeModuleRecord == null)
+            refMapGetTypeModuleRecord = Module1.MesonLookup(1080185421);
+        return (ModuleData*)*(int*)((nint)self + *(int*)((nint)refMapGetTypeModuleRecord + 32) + 4);
     }
 
     /// <summary>
@@ -1162,37 +1162,37 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void RefMapGetChanges(ModuleData* self, RNList* modIDs, RNList* delIDs)
     {
-        if (eg == null)
-            eg = Module1.MesonLookup(1080185421);
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)eg + 32) + (nint)self);
-        int num1 = 0;
+        if (refMapGetChangesRecord == null)
+            refMapGetChangesRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapGetChangesRecord + 32) + (nint)self);
+        int i = 0;
         // The count is read again on every pass rather than cached. The do-while runs only when
         // the list is non-empty, so an empty list adds nothing to modIDs.
-        if (0 < Module1.RNListCount((RNList*)((nint)ptr1 + 1172)))
+        if (0 < Module1.RNListCount((RNList*)((nint)map + 1172)))
         {
             do
             {
-                Module1.RNListAdd(modIDs, Module1.RNListGet((RNList*)((nint)ptr1 + 1172), num1));
-                ++num1;
+                Module1.RNListAdd(modIDs, Module1.RNListGet((RNList*)((nint)map + 1172), i));
+                ++i;
             }
-            while (num1 < Module1.RNListCount((RNList*)((nint)ptr1 + 1172)));
+            while (i < Module1.RNListCount((RNList*)((nint)map + 1172)));
         }
         // The changed list is cleared only after it has been fully copied out. Clearing it first
         // would lose the pending IDs.
-        Module1.TMemoryClear((TMemory*)((nint)ptr1 + 1172));
-        int num2 = 0;
+        Module1.TMemoryClear((TMemory*)((nint)map + 1172));
+        int j = 0;
         // The deleted list is handled the same way: it is copied into delIDs and then cleared.
-        RefMapData* ptr2 = (RefMapData*)((nint)ptr1 + 120);
-        if (0 < Module1.RNListCount((RNList*)ptr2))
+        RefMapData* deleted = (RefMapData*)((nint)map + 120);
+        if (0 < Module1.RNListCount((RNList*)deleted))
         {
             do
             {
-                Module1.RNListAdd(delIDs, Module1.RNListGet((RNList*)ptr2, num2));
-                ++num2;
+                Module1.RNListAdd(delIDs, Module1.RNListGet((RNList*)deleted, j));
+                ++j;
             }
-            while (num2 < Module1.RNListCount((RNList*)ptr2));
+            while (j < Module1.RNListCount((RNList*)deleted));
         }
-        Module1.TMemoryClear((TMemory*)ptr2);
+        Module1.TMemoryClear((TMemory*)deleted);
         // This runs only after both output lists are filled, so it works on the complete sets from
         // this collection: a deleted ID is reported as deleted, not as modified.
         Module1.RNListRemoveList(modIDs, delIDs);
@@ -1205,13 +1205,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int RefMapGetParentID(ModuleData* self, uint theID)
     {
-        if (eo == null)
-            eo = Module1.MesonLookup(1080185421);
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)eo + 32) + (nint)self);
+        if (refMapGetParentIDRecord == null)
+            refMapGetParentIDRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapGetParentIDRecord + 32) + (nint)self);
         if (theID == 0U)
             return 0;
-        int theSession = Module1.TDictGet((TDict*)((nint)ptr1 + 68), (int)theID);
-        return theSession == 0 ? 0 : (int)Module1.RefMapGetID(self, Module1.td(*(int*)((nint)ptr1 + 8), 1349470032, theSession));
+        int refnum = Module1.TDictGet((TDict*)((nint)map + 68), (int)theID);
+        return refnum == 0 ? 0 : (int)Module1.RefMapGetID(self, Module1.td(*(int*)((nint)map + 8), 1349470032, refnum));
     }
 
     /// <summary>
@@ -1220,15 +1220,15 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void RefMapGetName(ModuleData* self, uint theID, TString* namep)
     {
-        if (em == null)
-            em = Module1.MesonLookup(1080185421);
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)em + 32) + (nint)self);
+        if (refMapGetNameRecord == null)
+            refMapGetNameRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapGetNameRecord + 32) + (nint)self);
         if (theID != 0U)
         {
-            int theSession = Module1.TDictGet((TDict*)((nint)ptr1 + 68), (int)theID);
-            if (theSession != 0)
+            int refnum = Module1.TDictGet((TDict*)((nint)map + 68), (int)theID);
+            if (refnum != 0)
             {
-                Module1.td(*(int*)((nint)ptr1 + 8), 1346850413, theSession, namep, 0);
+                Module1.td(*(int*)((nint)map + 8), 1346850413, refnum, namep, 0);
                 return;
             }
         }
@@ -1241,14 +1241,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint RefMapGetItemType(ModuleData* self, uint theID)
     {
-        if (ei == null)
-            ei = Module1.MesonLookup(1080185421);
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)ei + 32) + (nint)self);
+        if (refMapGetItemTypeRecord == null)
+            refMapGetItemTypeRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapGetItemTypeRecord + 32) + (nint)self);
         if (theID != 0U)
         {
-            int theSession = Module1.TDictGet((TDict*)((nint)ptr1 + 68), (int)theID);
-            if (theSession != 0)
-                return (uint)Module1.td(*(int*)((nint)ptr1 + 4), 1414743124, theSession);
+            int refnum = Module1.TDictGet((TDict*)((nint)map + 68), (int)theID);
+            if (refnum != 0)
+                return (uint)Module1.td(*(int*)((nint)map + 4), 1414743124, refnum);
         }
         return 0;
     }
@@ -1259,14 +1259,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int RefMapSendMessage(ModuleData* self, int msg, uint theID, Args args)
     {
-        if (ef == null)
-            ef = Module1.MesonLookup(1080185421);
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)ef + 32) + (nint)self);
+        if (refMapSendMessageRecord == null)
+            refMapSendMessageRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapSendMessageRecord + 32) + (nint)self);
         if (theID != 0U)
         {
-            int theSession = Module1.TDictGet((TDict*)((nint)ptr1 + 68), (int)theID);
-            if (theSession != 0)
-                return Module1.td(*(int*)((nint)ptr1 + 8), 1349471591, msg, theSession, args);
+            int refnum = Module1.TDictGet((TDict*)((nint)map + 68), (int)theID);
+            if (refnum != 0)
+                return Module1.td(*(int*)((nint)map + 8), 1349471591, msg, refnum, args);
         }
         return -833;
     }
@@ -1276,14 +1276,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint RefMapGetItemClass(ModuleData* self, uint theID)
     {
-        if (ej == null)
-            ej = Module1.MesonLookup(1080185421);
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)ej + 32) + (nint)self);
+        if (refMapGetItemClassRecord == null)
+            refMapGetItemClassRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapGetItemClassRecord + 32) + (nint)self);
         if (theID != 0U)
         {
-            int theSession = Module1.TDictGet((TDict*)((nint)ptr1 + 68), (int)theID);
-            if (theSession != 0)
-                return (uint)Module1.td(*(int*)((nint)ptr1 + 4), 1414742867, theSession);
+            int refnum = Module1.TDictGet((TDict*)((nint)map + 68), (int)theID);
+            if (refnum != 0)
+                return (uint)Module1.td(*(int*)((nint)map + 4), 1414742867, refnum);
         }
         return 0;
     }
@@ -1293,22 +1293,22 @@ internal partial class Module1
     /// module returned for that session is kept at +8, and all event filters and forwarded queries
     /// use it.
     /// </summary>
-    internal static unsafe void RefMapSetSession(ModuleData* self, int sessID, ModuleData* tyce)
+    internal static unsafe void RefMapSetSession(ModuleData* self, int sessID, ModuleData* typeModule)
     {
-        if (ep == null)
-            ep = Module1.MesonLookup(1080185421);
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)ep + 32) + (nint)self);
-        *(int*)ptr1 = sessID;
+        if (refMapSetSessionRecord == null)
+            refMapSetSessionRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapSetSessionRecord + 32) + (nint)self);
+        *(int*)map = sessID;
         // When the caller passes no type module, one found by Lookup is used, so the slot at +4 is
         // never left null by this method.
-        if (tyce == null)
-            tyce = (ModuleData*)Module1.Lookup(1415136069);
-        *(int*)((nint)ptr1 + 4) = (int)tyce;
-        int num = Module1.td(tyce, 1414743885, 1347571505);
-        *(int*)((nint)ptr1 + 8) = num;
+        if (typeModule == null)
+            typeModule = (ModuleData*)Module1.Lookup(1415136069);
+        *(int*)((nint)map + 4) = (int)typeModule;
+        int sessionModule = Module1.td(typeModule, 1414743885, 1347571505);
+        *(int*)((nint)map + 8) = sessionModule;
         // self is handed the session module only after +8 has been stored, so anything it triggers
         // already finds the session recorded.
-        Module1.td(self, 1886339428, num);
+        Module1.td(self, 1886339428, sessionModule);
     }
 
     /// <summary>
@@ -1316,9 +1316,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void RefMapRefresh(ModuleData* self)
     {
-        if (eu == null)
-            eu = Module1.MesonLookup(1080185421);
-        Module1.tt((ClassData*)eu, 1148416111);
+        if (refMapRefreshRecord == null)
+            refMapRefreshRecord = Module1.MesonLookup(1080185421);
+        Module1.tt((ClassData*)refMapRefreshRecord, 1148416111);
     }
 
     /// <summary>
@@ -1332,14 +1332,14 @@ internal partial class Module1
       int paref,
       int refnum)
     {
-        if (en == null)
-            en = Module1.MesonLookup(1080185421);
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)en + 32) + (nint)self);
-        if ((nint)who == (nint)(uint)*(int*)((nint)ptr1 + 8))
+        if (refMapItemAddedRecord == null)
+            refMapItemAddedRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapItemAddedRecord + 32) + (nint)self);
+        if ((nint)who == (nint)(uint)*(int*)((nint)map + 8))
         {
-            int theNum = Module1.TDictGet((TDict*)((nint)ptr1 + 16), refnum);
-            if (theNum != 0)
-                Module1.RNListAdd((RNList*)((nint)ptr1 + 1172), theNum);
+            int id = Module1.TDictGet((TDict*)((nint)map + 16), refnum);
+            if (id != 0)
+                Module1.RNListAdd((RNList*)((nint)map + 1172), id);
         }
     }
 
@@ -1353,14 +1353,14 @@ internal partial class Module1
       int paref,
       int refnum)
     {
-        if (eq == null)
-            eq = Module1.MesonLookup(1080185421);
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)eq + 32) + (nint)self);
-        if ((nint)who == (nint)(uint)*(int*)((nint)ptr1 + 8))
+        if (refMapItemChangedRecord == null)
+            refMapItemChangedRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapItemChangedRecord + 32) + (nint)self);
+        if ((nint)who == (nint)(uint)*(int*)((nint)map + 8))
         {
-            int theNum = Module1.TDictGet((TDict*)((nint)ptr1 + 16), refnum);
-            if (theNum != 0)
-                Module1.RNListAdd((RNList*)((nint)ptr1 + 1172), theNum);
+            int id = Module1.TDictGet((TDict*)((nint)map + 16), refnum);
+            if (id != 0)
+                Module1.RNListAdd((RNList*)((nint)map + 1172), id);
         }
     }
 
@@ -1375,20 +1375,20 @@ internal partial class Module1
       int moveRef,
       int oldParef)
     {
-        if (ey == null)
-            ey = Module1.MesonLookup(1080185421);
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)ey + 32) + (nint)self);
-        if ((nint)who == (nint)(uint)*(int*)((nint)ptr1 + 8))
+        if (refMapItemMovedRecord == null)
+            refMapItemMovedRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapItemMovedRecord + 32) + (nint)self);
+        if ((nint)who == (nint)(uint)*(int*)((nint)map + 8))
         {
-            int num1 = Module1.TDictGet((TDict*)((nint)ptr1 + 16), oldParef);
-            if (num1 != 0)
-                Module1.RNListAdd((RNList*)((nint)ptr1 + 1172), num1);
-            int num2 = Module1.TDictGet((TDict*)((nint)ptr1 + 16), moveRef);
-            if (num2 != 0)
-                Module1.RNListAdd((RNList*)((nint)ptr1 + 1172), num2);
-            int num3 = Module1.TDictGet((TDict*)((nint)ptr1 + 16), newParef);
-            if (num3 != 0)
-                Module1.RNListAdd((RNList*)((nint)ptr1 + 1172), num3);
+            int oldParentID = Module1.TDictGet((TDict*)((nint)map + 16), oldParef);
+            if (oldParentID != 0)
+                Module1.RNListAdd((RNList*)((nint)map + 1172), oldParentID);
+            int movedID = Module1.TDictGet((TDict*)((nint)map + 16), moveRef);
+            if (movedID != 0)
+                Module1.RNListAdd((RNList*)((nint)map + 1172), movedID);
+            int newParentID = Module1.TDictGet((TDict*)((nint)map + 16), newParef);
+            if (newParentID != 0)
+                Module1.RNListAdd((RNList*)((nint)map + 1172), newParentID);
         }
     }
 
@@ -1403,19 +1403,19 @@ internal partial class Module1
       int paref,
       int refnum)
     {
-        if (er == null)
-            er = Module1.MesonLookup(1080185421);
-        RefMapData* ptr1 = (RefMapData*)(*(int*)((nint)er + 32) + (nint)self);
-        if ((nint)who == (nint)(uint)*(int*)((nint)ptr1 + 8))
+        if (refMapItemDeletedRecord == null)
+            refMapItemDeletedRecord = Module1.MesonLookup(1080185421);
+        RefMapData* map = (RefMapData*)(*(int*)((nint)refMapItemDeletedRecord + 32) + (nint)self);
+        if ((nint)who == (nint)(uint)*(int*)((nint)map + 8))
         {
-            RefMapData* ptr2 = (RefMapData*)((nint)ptr1 + 16);
-            int theNum = Module1.TDictGet((TDict*)ptr2, refnum);
-            if (theNum != 0)
+            RefMapData* refnumToID = (RefMapData*)((nint)map + 16);
+            int id = Module1.TDictGet((TDict*)refnumToID, refnum);
+            if (id != 0)
             {
-                Module1.RNListAdd((RNList*)((nint)ptr1 + 120), theNum);
-                Module1.RNListRemove((RNList*)((nint)ptr1 + 1172), theNum);
-                Module1.TDictRemove((TDict*)ptr2, refnum);
-                Module1.TDictRemove((TDict*)((nint)ptr1 + 68), theNum);
+                Module1.RNListAdd((RNList*)((nint)map + 120), id);
+                Module1.RNListRemove((RNList*)((nint)map + 1172), id);
+                Module1.TDictRemove((TDict*)refnumToID, refnum);
+                Module1.TDictRemove((TDict*)((nint)map + 68), id);
             }
         }
     }
@@ -1429,8 +1429,8 @@ internal partial class Module1
       int upRef,
       [MarshalAs(UnmanagedType.U1)] bool doBegin)
     {
-        if (fa == null)
-            fa = Module1.MesonLookup(1080185421);
+        if (refMapUpdateBlockRecord == null)
+            refMapUpdateBlockRecord = Module1.MesonLookup(1080185421);
     }
 
     /// <summary>
@@ -1440,8 +1440,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe string StringFromTString(TString* tstr)
     {
-        string str1 = new string((char*)Module1.TStringLockChars(tstr, -1));
+        string str = new string((char*)Module1.TStringLockChars(tstr, -1));
         Module1.TStringUnlockChars(tstr, -1);
-        return str1;
+        return str;
     }
 }

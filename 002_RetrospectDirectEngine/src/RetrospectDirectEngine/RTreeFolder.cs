@@ -35,7 +35,7 @@ public virtual bool Partial {
                               // A zero host id leaves the result false; otherwise the folder is
                               // partial when the two values read from the native tree differ.
                               if (hostId != 0)
-                                    result = hostId != resourceId ? true : false;
+                                    result = hostId != resourceId;
                         }
                   }
             }
@@ -57,7 +57,7 @@ public virtual bool Partial {
                   for (i = 0; i < volumes.Length; i++)
                   {
                         result = volumes[i].Partial;
-                        if (result == true)
+                        if (result)
                               return result;
                         if (volumes[i].Selected)
                               selected++;
@@ -91,7 +91,7 @@ public virtual bool System {
                               flags = Module1.te (Module1.Thread (), 1299408672, treeMod, 1416062567, refnum);
                               // Bit 32 of the native flags marks a system folder; with no module,
                               // tree id or reference the result is false.
-                              result = (flags & 32) != 0 ? true : false;
+                              result = (flags & 32) != 0;
                         }
                   }
             }
