@@ -64,10 +64,7 @@ public virtual bool Partial {
                   }
                   // Partial means some but not all volumes are selected: 2 of 3 gives true, 0 of 3
                   // or 3 of 3 gives false, and an empty list gives false.
-                  if (selected > 0 && selected < volumes.Length)
-                        result = true;
-                  else
-                        result = false;
+                  result = selected > 0 && selected < volumes.Length;
             }
 
             return result;
