@@ -78,7 +78,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 			DAGmetaparam[] deleteRestorePointParams;
 			DAGmetaparam[] archiveGetTreeParams;
 			DAGmetaparam[] setLockParams;
-			bool flag;
+			bool invalidated;
 			// Names must be imported first, because the Find* lookups below search by numeric key.
 			this.importNames(other);
 			// The builtins get local ids 1 through 10. These same small numbers are used later as
@@ -706,24 +706,24 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 			// one item can make another item's requirement fail, so a single pass is not enough.
 			// For example, losing DAG_string invalidates RSession.Owner, which then makes RSession
 			// itself fail its completeness check on a later pass. Every branch that invalidates
-			// sets flag, and each item is invalidated at most once because each check first tests
+			// sets invalidated, and each item is invalidated at most once because each check first tests
 			// _Exists(). That is why the loop ends.
-			flag = true;
-			while (flag)
+			invalidated = true;
+			while (invalidated)
 			{
-				flag = false;
+				invalidated = false;
 				// A constructor cannot outlive its class. The class-level check further down also
 				// covers the reverse case.
 				if (!this.m_types.RetrospectDirectEngineDAG.RMetaSession._Exists() && this.m_types.RetrospectDirectEngineDAG.RMetaSession.RMetaSession._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RMetaSession.RMetaSession);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_integer._Exists() || !this.m_types.RetrospectDirectEngineDAG.RSession._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RMetaSession.GetSession._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RMetaSession.GetSession);
 					}
 				}
@@ -734,7 +734,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RMetaSession._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RMetaSession);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
@@ -744,77 +744,77 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				// removed, so callers never see a partially bound enumeration.
 				if (this.m_types.RetrospectDirectEngineDAG.RRestoreResults._Exists() && (!this.m_types.RetrospectDirectEngineDAG.RRestoreResults.kRestoreSuccess._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestoreResults.kRestoreDestinationUnavailable._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestoreResults.kRestoreNoCompare._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestoreResults.kRestoreNoExecutionUnit._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestoreResults.kRestoreNoScript._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestoreResults.kRestoreNoArc._Exists()))
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RRestoreResults);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RScriptCategory._Exists() && (!this.m_types.RetrospectDirectEngineDAG.RScriptCategory.kScriptInvalid._Exists() || !this.m_types.RetrospectDirectEngineDAG.RScriptCategory.kScriptBackup._Exists() || !this.m_types.RetrospectDirectEngineDAG.RScriptCategory.kScriptCopy._Exists() || !this.m_types.RetrospectDirectEngineDAG.RScriptCategory.kScriptMozy._Exists()))
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RScriptCategory);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() || !this.m_types.RetrospectDirectEngineDAG.RSession._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.RSession._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.RSession);
 					}
 				}
 				if (!this.m_types.DAGbuiltin.DAG_integer._Exists() && this.m_types.RetrospectDirectEngineDAG.RSession.SessionID._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.SessionID);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() && this.m_types.RetrospectDirectEngineDAG.RSession.Owner._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.Owner);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RVolume._Exists() && this.m_types.RetrospectDirectEngineDAG.RSession.GetMyComputer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetMyComputer);
 				}
 				// Changes returns an array. It therefore needs an array dimension of RObject, not
 				// just the class.
 				if (this.m_types.RetrospectDirectEngineDAG.RObject._Dimensions() < 1 && this.m_types.RetrospectDirectEngineDAG.RSession.Changes._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.Changes);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() && this.m_types.RetrospectDirectEngineDAG.RSession.GetMyDocuments._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetMyDocuments);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() && this.m_types.RetrospectDirectEngineDAG.RSession.SetMyDocuments._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.SetMyDocuments);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume._Dimensions() < 1 && this.m_types.RetrospectDirectEngineDAG.RSession.GetBackupSources._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetBackupSources);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume._Dimensions() < 1 && this.m_types.RetrospectDirectEngineDAG.RSession.GetBackupDestinations._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetBackupDestinations);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume._Dimensions() < 1 && this.m_types.RetrospectDirectEngineDAG.RSession.GetDupeSources._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetDupeSources);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume._Dimensions() < 1 && this.m_types.RetrospectDirectEngineDAG.RSession.GetDupeDestinations._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetDupeDestinations);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume._Dimensions() < 1 && this.m_types.RetrospectDirectEngineDAG.RSession.GetMozySources._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetMozySources);
 				}
 				// DefineBackup, DefineDupe and DefineMozy take volume arrays and string arrays, so
@@ -824,7 +824,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.DefineBackup._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DefineBackup);
 					}
 				}
@@ -832,7 +832,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.DefineDupe._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DefineDupe);
 					}
 				}
@@ -840,20 +840,20 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.DefineMozy._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DefineMozy);
 					}
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RExecutionUnit._Exists() && this.m_types.RetrospectDirectEngineDAG.RSession.GetExecutionUnit._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetExecutionUnit);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() || !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.Run._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.Run);
 					}
 				}
@@ -861,7 +861,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.DoMozyCommand._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DoMozyCommand);
 					}
 				}
@@ -869,7 +869,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.GetLiveTree._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetLiveTree);
 					}
 				}
@@ -877,7 +877,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.GetRestorePoints._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetRestorePoints);
 					}
 				}
@@ -885,20 +885,20 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.GetSingleRestorePoint._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetSingleRestorePoint);
 					}
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RRestorePoint._Dimensions() < 1 && this.m_types.RetrospectDirectEngineDAG.RSession.DeleteRestorePoints._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DeleteRestorePoints);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RRestorePoint._Exists() || !this.m_types.RetrospectDirectEngineDAG.RTreeObject._Exists() || !this.m_types.DAGbuiltin.DAG_string._Exists() || !this.m_types.DAGbuiltin.DAG_boolean._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestoreResults._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.RestoreClient._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.RestoreClient);
 					}
 				}
@@ -906,25 +906,25 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.GetBackupHistory._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetBackupHistory);
 					}
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RExecutionHistory._Exists() && this.m_types.RetrospectDirectEngineDAG.RSession.GetLastRestore._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetLastRestore);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_boolean._Exists() && this.m_types.RetrospectDirectEngineDAG.RSession.GroomLowWater._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GroomLowWater);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() || !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.Register._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.Register);
 					}
 				}
@@ -932,43 +932,43 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.CheckStatus._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.CheckStatus);
 					}
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() && this.m_types.RetrospectDirectEngineDAG.RSession.GetClientBootPath._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetClientBootPath);
 				}
 				if (this.m_types.DAGbuiltin.DAG_string._Dimensions() < 1 && this.m_types.RetrospectDirectEngineDAG.RSession.GetClients._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetClients);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() || !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.GetProgOptVal._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetProgOptVal);
 					}
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() && this.m_types.RetrospectDirectEngineDAG.RSession.GetProgOptTxt._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetProgOptTxt);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() && this.m_types.RetrospectDirectEngineDAG.RSession.GetSessToken._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetSessToken);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() || !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.VerifySessToken._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.VerifySessToken);
 					}
 				}
@@ -976,7 +976,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.SetPassword._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.SetPassword);
 					}
 				}
@@ -984,7 +984,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.CheckAdminPassword._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.CheckAdminPassword);
 					}
 				}
@@ -992,25 +992,25 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.GetExecutionHistory._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetExecutionHistory);
 					}
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RVolume._Exists() && this.m_types.RetrospectDirectEngineDAG.RSession.GetMyNetworkPlaces._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetMyNetworkPlaces);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() && this.m_types.RetrospectDirectEngineDAG.RSession.GetSystemRoot._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.GetSystemRoot);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() || !this.m_types.DAGbuiltin.DAG_integer._Exists() || !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.AddNetworkShare._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.AddNetworkShare);
 					}
 				}
@@ -1018,7 +1018,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.SetUNCPath._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.SetUNCPath);
 					}
 				}
@@ -1026,7 +1026,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.RemoveMember._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.RemoveMember);
 					}
 				}
@@ -1034,188 +1034,188 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession.CheckForUpdates._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.CheckForUpdates);
 					}
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.DOWSunday._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DOWSunday);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.DOWMonday._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DOWMonday);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.DOWTuesday._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DOWTuesday);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.DOWWednesday._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DOWWednesday);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.DOWThursday._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DOWThursday);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.DOWFriday._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DOWFriday);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.DOWSaturday._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DOWSaturday);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.SelSystemAndApplications._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.SelSystemAndApplications);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.SelPictures._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.SelPictures);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.SelMusic._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.SelMusic);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.SelMovies._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.SelMovies);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.SelOfficeDocuments._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.SelOfficeDocuments);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.SelAllOtherFiles._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.SelAllOtherFiles);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.SelAllFiles._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.SelAllFiles);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.Desktop._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.Desktop);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.Backup._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.Backup);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.MozyEnabled._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.MozyEnabled);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.BackupSelectors._Exists() && this.m_types.DAGbuiltin.DAG_string._Dimensions() < 1)
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.BackupSelectors);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.BackupScheduleDays._Exists() && this.m_types.DAGbuiltin.DAG_string._Dimensions() < 1)
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.BackupScheduleDays);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.BackupScheduleTime._Exists() && !this.m_types.DAGbuiltin.DAG_date._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.BackupScheduleTime);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.DupeSelectors._Exists() && this.m_types.DAGbuiltin.DAG_string._Dimensions() < 1)
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DupeSelectors);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.DupeScheduleDays._Exists() && this.m_types.DAGbuiltin.DAG_string._Dimensions() < 1)
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DupeScheduleDays);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.DupeScheduleTime._Exists() && !this.m_types.DAGbuiltin.DAG_date._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.DupeScheduleTime);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.MozySelectors._Exists() && this.m_types.DAGbuiltin.DAG_string._Dimensions() < 1)
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.MozySelectors);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.AutomaticScheduled._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.AutomaticScheduled);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.LastBackup._Exists() && !this.m_types.DAGbuiltin.DAG_date._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.LastBackup);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.Deferred._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.Deferred);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.NumRestorePoints._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.NumRestorePoints);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.NextBackup._Exists() && !this.m_types.DAGbuiltin.DAG_date._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.NextBackup);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.LastBackupCheck._Exists() && !this.m_types.DAGbuiltin.DAG_date._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.LastBackupCheck);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.IsRegistered._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.IsRegistered);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.LastRegisterCheck._Exists() && !this.m_types.DAGbuiltin.DAG_date._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.LastRegisterCheck);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.LicenseCode._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.LicenseCode);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.LicenseExpiresOn._Exists() && !this.m_types.DAGbuiltin.DAG_date._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.LicenseExpiresOn);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.LicenseViolated._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.LicenseViolated);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RSession.LicenseExpiresCheck._Exists() && !this.m_types.DAGbuiltin.DAG_date._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RSession.LicenseExpiresCheck);
 				}
 				// RSession is kept only if every one of its methods survived, as well as the
@@ -1226,7 +1226,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RSession._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RSession);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
@@ -1234,27 +1234,27 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RObject._Exists() && this.m_types.RetrospectDirectEngineDAG.RObject.RObject._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RObject.RObject);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RObject._Exists() && this.m_types.RetrospectDirectEngineDAG.RObject.GetParent._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RObject.GetParent);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RObject._Dimensions() < 1 && this.m_types.RetrospectDirectEngineDAG.RObject.GetChildren._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RObject.GetChildren);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RObject.ChangeCounter._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RObject.ChangeCounter);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RObject.Name._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RObject.Name);
 				}
 				// RObject is kept only if its constructor, both navigation methods, and the
@@ -1263,7 +1263,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RObject._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RObject);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
@@ -1271,129 +1271,129 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.eClientPlatform._Exists() && (!this.m_types.RetrospectDirectEngineDAG.eClientPlatform.clientPlatUnknown._Exists() || !this.m_types.RetrospectDirectEngineDAG.eClientPlatform.clientPlatWindows._Exists() || !this.m_types.RetrospectDirectEngineDAG.eClientPlatform.clientPlatMacOS9._Exists() || !this.m_types.RetrospectDirectEngineDAG.eClientPlatform.clientPlatUNIX._Exists() || !this.m_types.RetrospectDirectEngineDAG.eClientPlatform.clientPlatMacOSX._Exists() || !this.m_types.RetrospectDirectEngineDAG.eClientPlatform.clientPlatNetware._Exists()))
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.eClientPlatform);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags._Exists() && (!this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetOnline._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetKnown._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetLocConflict._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetSarPresent._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetSarFixed._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetPswdChanged._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetOpen._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetAuthentic._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetShutdown._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetReserved._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetExclusive._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetOff._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetRO._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetRemConflict._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetUsesCertificate._Exists() || !this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetNotLoggedIn._Exists()))
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RClientStatusFlags);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.valid._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.valid);
 				}
 				// platform depends on eClientPlatform instead of a builtin, so the enum check
 				// above can cascade to here.
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.platform._Exists() && !this.m_types.RetrospectDirectEngineDAG.eClientPlatform._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.platform);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.featuref._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.featuref);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.optionf._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.optionf);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.statusf._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.statusf);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.priority._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.priority);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.speed._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.speed);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.tzinfo._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.tzinfo);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.ckoffset._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.ckoffset);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.echoTime._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.echoTime);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.connTime._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.connTime);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.idleTime._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.idleTime);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.rsrv2._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.rsrv2);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.lastConn._Exists() && !this.m_types.DAGbuiltin.DAG_date._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.lastConn);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.serNo._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.serNo);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.resAddr._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.resAddr);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.activity._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.activity);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.name._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.name);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.reserver._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.reserver);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.opname._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.opname);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.versname._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.versname);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.hardware._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.hardware);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RClientInfo.software._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RClientInfo.software);
 				}
 				// RClientInfo has no methods, so its completeness depends only on the builtins and
@@ -1402,7 +1402,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RClientInfo._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RClientInfo);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
@@ -1410,70 +1410,70 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() && this.m_types.RetrospectDirectEngineDAG.RVolume.UpdateBackups._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RVolume.UpdateBackups);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() || !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RVolume.Access._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RVolume.Access);
 					}
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume.TotalSize._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RVolume.TotalSize);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume.FreeSpace._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RVolume.FreeSpace);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume.Removable._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RVolume.Removable);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume.UsePercent._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RVolume.UsePercent);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume.DupePath._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RVolume.DupePath);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume.SystemVolume._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RVolume.SystemVolume);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume.Offline._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RVolume.Offline);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume.UniqueID._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RVolume.UniqueID);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume.Compress._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RVolume.Compress);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume.NetworkShare._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RVolume.NetworkShare);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume.Name._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RVolume.Name);
 				}
 				// Dropping RVolume cascades widely. GetMyComputer, GetMyNetworkPlaces, all the
@@ -1483,7 +1483,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RVolume._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RVolume);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
@@ -1491,77 +1491,77 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.ExecutionType._Exists() && (!this.m_types.RetrospectDirectEngineDAG.ExecutionType.Backup._Exists() || !this.m_types.RetrospectDirectEngineDAG.ExecutionType.Duplicate._Exists() || !this.m_types.RetrospectDirectEngineDAG.ExecutionType.Grooming._Exists() || !this.m_types.RetrospectDirectEngineDAG.ExecutionType.Recatalog._Exists()))
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.ExecutionType);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.ExecutionType._Exists() && this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.GetExecutionType._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.GetExecutionType);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.Executing._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.Executing);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.RemainingTime._Exists() && !this.m_types.DAGbuiltin.DAG_duration._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.RemainingTime);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.PercentComplete._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.PercentComplete);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.TotalFiles._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.TotalFiles);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.RemainingFiles._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.RemainingFiles);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.TotalBytes._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.TotalBytes);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.RemainingBytes._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.RemainingBytes);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.CurrentFile._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.CurrentFile);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.CurrentTask._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.CurrentTask);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.Verifying._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.Verifying);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.Source._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.Source);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.Dest._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.Dest);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.HistId._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionUnit.HistId);
 				}
 				// RExecutionUnit is the only class that needs DAG_duration, because of
@@ -1570,7 +1570,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RExecutionUnit._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RExecutionUnit);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
@@ -1578,32 +1578,32 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionHistory.ExecutionTime._Exists() && !this.m_types.DAGbuiltin.DAG_date._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionHistory.ExecutionTime);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionHistory.NumErrors._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionHistory.NumErrors);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionHistory.NumWarnings._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionHistory.NumWarnings);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionHistory.OperationLog._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionHistory.OperationLog);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionHistory.DiskFull._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionHistory.DiskFull);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RExecutionHistory.DiskInUse._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RExecutionHistory.DiskInUse);
 				}
 				// RExecutionHistory has no methods, so only the builtins its properties use decide
@@ -1612,7 +1612,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RExecutionHistory._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RExecutionHistory);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
@@ -1620,80 +1620,80 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists() && this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetRoot._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetRoot);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists() && this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetDesktop._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetDesktop);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists() && this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetMyDocuments._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetMyDocuments);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists() && this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetRealDesktop._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetRealDesktop);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists() && this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetRealMyDocuments._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetRealMyDocuments);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists() && this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetMyComputer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetMyComputer);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RVolume._Dimensions() < 1 && this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetSelectedVolumes._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetSelectedVolumes);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() || !this.m_types.RetrospectDirectEngineDAG.RTreeNode._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RTreeObject.Find._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.Find);
 					}
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() && this.m_types.RetrospectDirectEngineDAG.RTreeObject.Compare._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.Compare);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RScriptCategory._Exists() && this.m_types.RetrospectDirectEngineDAG.RTreeObject.ResetSelections._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.ResetSelections);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_boolean._Exists() && this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetSystemStateSelected._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetSystemStateSelected);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeFolder._Dimensions() < 1 && this.m_types.RetrospectDirectEngineDAG.RTreeObject.CreateRTreeFolderArray._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.CreateRTreeFolderArray);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeObject._Dimensions() < 1 && this.m_types.RetrospectDirectEngineDAG.RTreeObject.CreateTreeObjectArray._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.CreateTreeObjectArray);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_integer._Exists() && this.m_types.RetrospectDirectEngineDAG.RTreeObject.SelectedCount._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.SelectedCount);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists() && this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetMyNetworkPlaces._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeObject.GetMyNetworkPlaces);
 				}
 				// RTreeObject is kept only if all its methods remain. Removing it invalidates
@@ -1703,7 +1703,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RTreeObject._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RTreeObject);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
@@ -1715,49 +1715,49 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				// three over several passes.
 				if (!this.m_types.RetrospectDirectEngineDAG.RTreeObject._Exists() && this.m_types.RetrospectDirectEngineDAG.RTreeNode.GetTree._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeNode.GetTree);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RTreeNode._Exists() && this.m_types.RetrospectDirectEngineDAG.RTreeNode.GetParent._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeNode.GetParent);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeNode.Name._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeNode.Name);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeNode.Depth._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeNode.Depth);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeNode.Selected._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeNode.Selected);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeNode.Match._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeNode.Match);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeNode.Path._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeNode.Path);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeNode.VirtualPath._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeNode.VirtualPath);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RTreeNode.GetTree._Exists() || !this.m_types.RetrospectDirectEngineDAG.RTreeNode.GetParent._Exists() || !this.m_types.DAGbuiltin.DAG_string._Exists() || !this.m_types.DAGbuiltin.DAG_integer._Exists() || !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RTreeNode._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RTreeNode);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
@@ -1765,37 +1765,37 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeNode._Dimensions() < 1 && this.m_types.RetrospectDirectEngineDAG.RTreeFolder.GetChildNodes._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeFolder.GetChildNodes);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() || !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RTreeFolder.IsAccessible._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeFolder.IsAccessible);
 					}
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeFolder.Partial._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeFolder.Partial);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeFolder.System._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeFolder.System);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeFolder.HasConflict._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeFolder.HasConflict);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_boolean._Exists() || !this.m_types.RetrospectDirectEngineDAG.RTreeFolder.GetChildNodes._Exists() || !this.m_types.RetrospectDirectEngineDAG.RTreeFolder.IsAccessible._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RTreeFolder);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
@@ -1805,40 +1805,40 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RTreeFile.Rename._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeFile.Rename);
 					}
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeFile.Size._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeFile.Size);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeFile.Modified._Exists() && !this.m_types.DAGbuiltin.DAG_date._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeFile.Modified);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeFile.Conflict._Exists() && !this.m_types.DAGbuiltin.DAG_boolean._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeFile.Conflict);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeFile.ConflictSize._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeFile.ConflictSize);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RTreeFile.ConflictModified._Exists() && !this.m_types.DAGbuiltin.DAG_date._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RTreeFile.ConflictModified);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_integer._Exists() || !this.m_types.DAGbuiltin.DAG_date._Exists() || !this.m_types.DAGbuiltin.DAG_boolean._Exists() || !this.m_types.RetrospectDirectEngineDAG.RTreeFile.Rename._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RTreeFile._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RTreeFile);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
@@ -1846,74 +1846,74 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				}
 				if (!this.m_types.DAGbuiltin.DAG_date._Exists() && this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetCreated._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetCreated);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RTreeObject._Exists() && this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetTree._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetTree);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_boolean._Exists() && this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetLocked._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetLocked);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_boolean._Exists() && this.m_types.RetrospectDirectEngineDAG.RRestorePoint.SetLocked._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RRestorePoint.SetLocked);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_integer._Exists() && this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetNumErrors._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetNumErrors);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_integer._Exists() && this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetNumWarnings._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetNumWarnings);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() && this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetOperationLog._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetOperationLog);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RArchive._Exists() && this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetArchive._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetArchive);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_integer._Exists() && this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetSnapshotID._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetSnapshotID);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_boolean._Exists() && this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetSystemState._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetSystemState);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_boolean._Exists() && this.m_types.RetrospectDirectEngineDAG.RRestorePoint.SysAppsBackedUp._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RRestorePoint.SysAppsBackedUp);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RRestorePoint.Name._Exists() && !this.m_types.DAGbuiltin.DAG_string._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RRestorePoint.Name);
 				}
 				if (this.m_types.RetrospectDirectEngineDAG.RRestorePoint.arcID._Exists() && !this.m_types.DAGbuiltin.DAG_integer._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RRestorePoint.arcID);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() || !this.m_types.DAGbuiltin.DAG_integer._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetCreated._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetTree._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetLocked._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestorePoint.SetLocked._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetNumErrors._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetNumWarnings._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetOperationLog._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestorePoint.Delete._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetArchive._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetSnapshotID._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestorePoint.GetSystemState._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestorePoint.ReleaseTree._Exists() || !this.m_types.RetrospectDirectEngineDAG.RRestorePoint.SysAppsBackedUp._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RRestorePoint._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RRestorePoint);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
@@ -1925,20 +1925,20 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RScript.RScript._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RScript.RScript);
 					}
 				}
 				if (!this.m_types.DAGbuiltin.DAG_string._Exists() && this.m_types.RetrospectDirectEngineDAG.RScript.Check._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RScript.Check);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RScript.RScript._Exists() || !this.m_types.RetrospectDirectEngineDAG.RScript.Check._Exists() || !this.m_types.RetrospectDirectEngineDAG.RScript.Execute._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RScript._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RScript);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
@@ -1946,7 +1946,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				}
 				if (!this.m_types.DAGbuiltin.DAG_integer._Exists() && this.m_types.RetrospectDirectEngineDAG.RArchive.DeleteRestorePoint._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RArchive.DeleteRestorePoint);
 				}
 				// RArchive.GetTree takes a restore point and returns a tree, so it depends on both
@@ -1956,25 +1956,25 @@ namespace PrivaVia.DAGns_rdagacc_api_client
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RArchive.GetTree._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate(this.m_types.RetrospectDirectEngineDAG.RArchive.GetTree);
 					}
 				}
 				if (!this.m_types.DAGbuiltin.DAG_integer._Exists() && this.m_types.RetrospectDirectEngineDAG.RArchive.GetNumRestorePoints._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RArchive.GetNumRestorePoints);
 				}
 				if (!this.m_types.DAGbuiltin.DAG_boolean._Exists() && this.m_types.RetrospectDirectEngineDAG.RArchive.SetLock._Exists())
 				{
-					flag = true;
+					invalidated = true;
 					this.invalidate(this.m_types.RetrospectDirectEngineDAG.RArchive.SetLock);
 				}
 				if (!this.m_types.RetrospectDirectEngineDAG.RArchive.DeleteRestorePoint._Exists() || !this.m_types.RetrospectDirectEngineDAG.RArchive.GetTree._Exists() || !this.m_types.RetrospectDirectEngineDAG.RArchive.GetNumRestorePoints._Exists() || !this.m_types.RetrospectDirectEngineDAG.RArchive.SetLock._Exists())
 				{
 					if (this.m_types.RetrospectDirectEngineDAG.RArchive._Exists())
 					{
-						flag = true;
+						invalidated = true;
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG.RArchive);
 						this.invalidate((DAGmetatype)this.m_types.RetrospectDirectEngineDAG);
 						this.m_types.m_valid = false;
