@@ -28,17 +28,17 @@ namespace Blue.Tests
             Assert.Equal("298GB", disks[0].totalSize);
             Assert.Equal("148GB", disks[0].freeSize);
             Assert.Equal(new[] { "", "*" }, new[] { disks[2].dyn, disks[2].gpt });
-            Assert.Null(tool.GetPartitiosInfo(7));
-            Assert.Empty(tool.GetPartitiosInfo(1));
+            Assert.Null(tool.GetPartitionsInfo(7));
+            Assert.Empty(tool.GetPartitionsInfo(1));
 
-            PartitionBasicInfo[] partitions = tool.GetPartitiosInfo(0);
+            PartitionBasicInfo[] partitions = tool.GetPartitionsInfo(0);
             Assert.Equal(new[] { "Primary", "Extended" }, partitions.Select(p => p.type));
             Assert.Equal(2, partitions[1].partitionIndex);
             Assert.Equal("50GB", partitions[1].size);
             Assert.Equal("102401MB", partitions[1].offset);
             Assert.Equal(3, tool.GetDisksInfo().Length);
 
-            Assert.Null(tool.GetPartitiosInfo(2));
+            Assert.Null(tool.GetPartitionsInfo(2));
             Assert.Contains("Dynamic Data", tool.ErrorStr);
 
             PartitionDetailInfo system = tool.GetPartitionDetailInfo(0, 1);
@@ -73,7 +73,7 @@ namespace Blue.Tests
             Assert.Contains("invalidoffset", tool.ErrorStr);
 
             Assert.True(tool.CreatePartitions(1, new[] { Partition("Primary", "5GB"), Partition("Extended", ""), Partition("Logical", "2GB") }, true));
-            PartitionBasicInfo[] partitions = tool.GetPartitiosInfo(1);
+            PartitionBasicInfo[] partitions = tool.GetPartitionsInfo(1);
             Assert.Equal(new[] { "Primary", "Extended", "Logical" }, partitions.Select(p => p.type));
             Assert.Equal(new[] { "5GB", "14335MB", "2GB" }, partitions.Select(p => p.size));
             Assert.Equal("Yes", tool.GetPartitionDetailInfo(1, 1).active);
@@ -85,15 +85,15 @@ namespace Blue.Tests
         public void FormatRefusesBadFileSystemsAndLabelsAndFormatsAGoodOne()
         {
             DiskTool tool = Start();
-            Assert.False(tool.FormatPartiton('C', "EXT4", "DATA"));
+            Assert.False(tool.FormatPartition('C', "EXT4", "DATA"));
             Assert.Contains("not a supported filesystem", tool.ErrorStr);
-            Assert.False(tool.FormatPartiton('C', "NTFS", ""));
+            Assert.False(tool.FormatPartition('C', "NTFS", ""));
             Assert.Contains("label cannot be empty", tool.ErrorStr);
-            Assert.False(tool.FormatPartiton('C', "NTFS", "a&del"));
+            Assert.False(tool.FormatPartition('C', "NTFS", "a&del"));
             Assert.Contains("invalid characters", tool.ErrorStr);
-            Assert.False(tool.FormatPartiton('Q', "NTFS", "DATA"));
+            Assert.False(tool.FormatPartition('Q', "NTFS", "DATA"));
 
-            Assert.True(tool.FormatPartiton('C', "fat32", "DATA", true));
+            Assert.True(tool.FormatPartition('C', "fat32", "DATA", true));
             VolumeInfo volume = tool.GetPartitionDetailInfo(0, 1).volumesInfo.Single();
             Assert.Equal("DATA", volume.label);
             tool.ExitDiskTool();

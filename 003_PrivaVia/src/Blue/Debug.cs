@@ -55,8 +55,8 @@ namespace Blue
 						FileStream stream = File.Open(retroDebugFile, FileMode.Append);
 						try
 						{
-							UTF8Encoding sem = new UTF8Encoding( true );                    
-							byte[] info = sem.GetBytes(text+"\r\n" );
+							UTF8Encoding encoding = new UTF8Encoding( true );                    
+							byte[] info = encoding.GetBytes(text+"\r\n" );
 							stream.Write(info, 0, info.Length);
 						}
 						finally

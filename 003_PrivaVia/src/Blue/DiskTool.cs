@@ -27,7 +27,7 @@ namespace Blue
         /// </summary>
         private string[] partitionTypeStrs = new string[] { "Primary", "Extended", "Logical" };
         /// <summary>
-        /// FormatPartiton accepts only these names, compared without regard to case.
+        /// FormatPartition accepts only these names, compared without regard to case.
         /// </summary>
         private string[] fileSystemSupported = new string[] { "FAT", "FAT32", "NTFS" };
         protected System.Diagnostics.Process m_proc = new System.Diagnostics.Process();
@@ -162,7 +162,7 @@ namespace Blue
             }
         }
        
-        public PartitionBasicInfo[] GetPartitiosInfo(int diskIndex)
+        public PartitionBasicInfo[] GetPartitionsInfo(int diskIndex)
         {
             EnterDiskpartMode();
             retStr = null;
@@ -171,7 +171,7 @@ namespace Blue
             // already has selected.
             if (diskIndex >= 0)
             {
-                cmdLine = string.Format("select disk {0}", diskIndex); ;
+                cmdLine = string.Format("select disk {0}", diskIndex);
                 ExecuteCmd(cmdLine);
                 successStr = string.Format("Disk {0} is now the selected disk", diskIndex);
                 // Consumes the selection output, so the following read starts at the list output.
@@ -392,13 +392,13 @@ namespace Blue
                     volumesInfo[i - 1] = new VolumeInfo(); 
 
                     //CDRom string contains "Partition"
-                    string strPartiton = "Partition";
+                    string strPartition = "Partition";
                     //Volume.type is last "Partition"
-                    volumesInfo[i - 1].type = strPartiton;
+                    volumesInfo[i - 1].type = strPartition;
                     
                     //size ......status.....info for CDRom
                     string strSizeToEnd = volumes[i].Substring(
-                                            volumes[i].LastIndexOf(strPartiton) + strPartiton.Length); 
+                                            volumes[i].LastIndexOf(strPartition) + strPartition.Length); 
                     // Tokens after the type: size value, size unit, status, and an optional info.
                     // For example, {"111","GB","Healthy","System"} gives size "111GB", status
                     // "Healthy" and info "System".
@@ -418,7 +418,7 @@ namespace Blue
 
                     //Volume ### Ltr, Label and Fs
                     string strStatusBack = volumes[i].Substring(0,
-                                        volumes[i].LastIndexOf(strPartiton));      
+                                        volumes[i].LastIndexOf(strPartition));      
                     // The first token before the type is the volume number. The letter and the label
                     // are read from their columns, so either may be missing; for example
                     // "Volume 0     C   System       NTFS" gives volume 0, letter 'C' and label
@@ -639,12 +639,12 @@ namespace Blue
         }
 
         
-        public bool FormatPartiton(char letter, string fileSys, string label)
+        public bool FormatPartition(char letter, string fileSys, string label)
         {
-            return FormatPartiton(letter, fileSys, label, false);
+            return FormatPartition(letter, fileSys, label, false);
         }
 
-        public bool FormatPartiton(char letter, string fileSys, string label, bool bQuick)
+        public bool FormatPartition(char letter, string fileSys, string label, bool bQuick)
         {
             // format is a shell command, so any open diskpart session must be left first.
             ExitDiskpartMode();

@@ -145,7 +145,7 @@ namespace Blue
 		{
 			try{
 				string[] dayNames = System.Globalization.DateTimeFormatInfo.CurrentInfo.DayNames;
-				int index=(int)DayIndexes.Monday, i=1;
+				int index=(int)DayOfWeek.Sunday, i=(int)DayOfWeek.Monday;
 					if(dayOfWeek==DayStrs[(int)DayIndexes.Sunday]) return dayNames[index];
 				else if(dayOfWeek==DayStrs[(int)DayIndexes.Monday]) return dayNames[i];
 				else if(dayOfWeek==DayStrs[(int)DayIndexes.Tuesday]) return dayNames[i+1];

@@ -555,7 +555,7 @@ System.Resources.ResourceManager resources = new System.Resources.ResourceManage
 			backupByTordelin.Top = RegisterBtn.Top - 44 + RegisterBtn.Height / 2;
 			backupByTordelin.Image = BlueMain.OEMLogoImage;
 			if (backupByTordelin.Image != null)
-				backupByTordelin.Height = ((backupByTordelin.Image.Size)).Height;
+				backupByTordelin.Height = backupByTordelin.Image.Height;
 			else
 				backupByTordelin.Height = 0;
 
@@ -607,12 +607,10 @@ System.Resources.ResourceManager resources = new System.Resources.ResourceManage
 			if (!Visible)
 				return;
 
-			bool enable = false;
-
 			// Sending needs both names plus either an e-mail with "@" after its first character,
 			// or address, state and zip. For example, "a@b" passes (index 1) but "@b" does not
 			// (index 0). City and country are never required.
-			enable = (First.Text != "" && 
+			bool enable = (First.Text != "" && 
 				Last.Text != "" &&
 				(Email.Text.IndexOf("@") > 0 ||
 				(Address.Text != "" && State.Text != "" && Zip.Text != "")));
