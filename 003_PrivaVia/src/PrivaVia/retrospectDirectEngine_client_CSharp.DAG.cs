@@ -500,7 +500,7 @@ DAG_integer._encode(_dfout.Encode_valarg_start(0), sessID);
 DAGdeformatter_client _ddin = _req.CallSync();
 // The reply is an object reference resolved through the request; the as-cast makes the result null
 // when the resolved object is not an RSession instead of throwing.
-RSession _result = (object)_req.ResolveObjectRef(_ddin.Decode_refresult()) as RSession;
+RSession _result = _req.ResolveObjectRef(_ddin.Decode_refresult()) as RSession;
 return _result;
 }
 

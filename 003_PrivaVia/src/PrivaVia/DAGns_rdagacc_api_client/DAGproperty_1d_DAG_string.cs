@@ -19,7 +19,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
         /// Copy constructor.
         /// </summary>
         /// <param name="_val">DAG value.</param>
-        public DAGproperty_1d_DAG_string(DAG_string[] _val) : base((object)_val)
+        public DAGproperty_1d_DAG_string(DAG_string[] _val) : base(_val)
         {
         }
 

@@ -20,7 +20,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
         /// Copy constructor.
         /// </summary>
         /// <param name="_val">DAG value.</param>
-        public DAGproperty_DAG_date(DAG_date _val) : base((object)_val)
+        public DAGproperty_DAG_date(DAG_date _val) : base(_val)
         {
         }
 

@@ -19,7 +19,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client
         /// Copy constructor.
         /// </summary>
         /// <param name="_val">DAG value.</param>
-        public DAGproperty_DAG_duration(DAG_duration _val) : base((object)_val)
+        public DAGproperty_DAG_duration(DAG_duration _val) : base(_val)
         {
         }
 

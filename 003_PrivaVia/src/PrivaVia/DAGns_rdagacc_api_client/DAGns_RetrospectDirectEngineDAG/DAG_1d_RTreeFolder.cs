@@ -8,7 +8,7 @@ class DAG_1d_RTreeFolder : DAGproxy
                 : base(_parRef, _link, 1398) { }
 
         public DAG_1d_RTreeFolder(RTreeFolder[] _val)
-                : base((object)_val) { }
+                : base(_val) { }
 
         /// <summary>
         /// Each read of Length costs one synchronous round trip; the count is not cached.

@@ -19,7 +19,7 @@ namespace PrivaVia.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG
         /// Copy constructor.
         /// </summary>
         /// <param name="_val">DAG value.</param>
-        public DAG_1d_RTreeNode(RTreeNode[] _val) : base((object)_val)
+        public DAG_1d_RTreeNode(RTreeNode[] _val) : base(_val)
         {
         }
 

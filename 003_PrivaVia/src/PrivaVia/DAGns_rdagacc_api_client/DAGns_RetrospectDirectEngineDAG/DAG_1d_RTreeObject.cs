@@ -8,7 +8,7 @@ class DAG_1d_RTreeObject : DAGproxy
                 : base(_parRef, _link, 1337) { }
 
         public DAG_1d_RTreeObject(RTreeObject[] _val)
-                : base((object)_val) { }
+                : base(_val) { }
 
         /// <summary>
         /// Each read of Length costs one synchronous round trip; the count is not cached.
